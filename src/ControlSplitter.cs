@@ -15,8 +15,8 @@ namespace WindowsFormsControlLibrary1
         //This is used for calls into main-> Into Host and UImethods
         public HostForDialog m_Host;
         public ControlBlock m_BlockControl;
-        BRIDEVIK_DAListItem m_TypeDALI;
-        BRIDEVIK_DAListItem m_IndexDALI;
+        IPM_DAListItem m_TypeDALI;
+        IPM_DAListItem m_IndexDALI;
 
         public ControlDALIDisplay m_TypeDisplay;
         public ControlDALIDisplay m_QuantDisplay;

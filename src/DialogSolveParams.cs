@@ -36,7 +36,7 @@ namespace WindowsFormsControlLibrary1
         /// <summary>
         /// Help utilities
         /// </summary>
-        HelpFinder m_HelpFinder = new HelpFinder();
+        HelpFinder m_HelpFinder = new HelpFinder(null);
 
         /// <summary>
         /// Path to documentation

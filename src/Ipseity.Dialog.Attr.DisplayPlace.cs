@@ -171,7 +171,7 @@ namespace WindowsFormsControlLibrary1
                 new EventArgsVoidRoutine(1));
 
             DialogResult = DialogResult.OK;
-            IPM_MessageItem m;
+            IPM_Message m;
             m = m_Host.m_PreTokenMessageList.FindSelectedMessage();
             if(m == null)
             {

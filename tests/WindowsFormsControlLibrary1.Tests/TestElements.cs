@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ArchiveSerialization;
+using WindowsFormsControlLibrary1;
+
+namespace WindowsFormsControlLibrary1.Tests
+{
+    /// <summary>Helpers shared by the tests: archive round trips, times and control lookup.</summary>
+    internal static class TestElements
+    {
+        internal static byte[] Write(Action<Archive> write)
+        {
+            var stream = new MemoryStream();
+            write(new Archive(stream));
+            return stream.ToArray();
+        }
+
+        internal static Archive Reader(byte[] data)
+        {
+            return new Archive(new MemoryStream(data));
+        }
+
+        internal static IPM_Time T(int day, int hour)
+        {
+            return new IPM_Time(new DateTime(2027, 1, day, hour, 0, 0));
+        }
+
+        internal static IPM_CalendarActivity Activity(int day, int fromHour, int toHour)
+        {
+            return new IPM_CalendarActivity { m_OnTime = T(day, fromHour), m_OffTime = T(day, toHour) };
+        }
+
+        /// <summary>The first control of that type under the parent that passes the test.</summary>
+        internal static TControl Find<TControl>(Control parent, Func<TControl, bool> test = null) where TControl : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                var found = child as TControl;
+                if (found != null && (test == null || test(found))) return found;
+                found = Find(child, test);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>A fresh folder for the host stand-in to keep its elements in.</summary>
+        internal static string NewStore()
+        {
+            string store = Path.Combine(Path.GetTempPath(), "host-standin-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(store);
+            return store;
+        }
+    }
+}
