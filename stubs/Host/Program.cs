@@ -28,7 +28,8 @@ namespace HostStandIn
         public readonly HostForDialog m_Host = new HostForDialog();
         private readonly string m_Store;
         private string m_KeptFile;
-        private byte[] m_Returned;
+        private string m_GraphicsFile;
+        private byte[] m_ReturnedBlock, m_ReturnedGraphics;
         private bool m_EditingDone;
         private readonly TextWriter m_Out;
 
@@ -37,8 +38,8 @@ namespace HostStandIn
             m_Store = store;
             m_Out = output;
             Directory.CreateDirectory(store);
-            m_Host.BlockDataWritten += data => m_Returned = data;
-            m_Host.GraphicsDataWritten += data => m_Returned = data;
+            m_Host.BlockDataWritten += data => m_ReturnedBlock = data;
+            m_Host.GraphicsDataWritten += data => m_ReturnedGraphics = data;
             m_Host.NativeCommand += command => m_Out.WriteLine("native command " + command);
             m_Host.DialogRequested += dialog => m_Out.WriteLine("OpenDialog " + dialog);
             m_Host.HelpRequested += url => m_Out.WriteLine("StartHelp " + url);
@@ -74,6 +75,16 @@ namespace HostStandIn
         /// <summary>Opens the dialog on the element or item and runs until editing ends.</summary>
         public int Run(string dialog, string item)
         {
+            if (dialog == "attributeeditor")
+            {
+                // The native program opens the attribute editor through the host, on the selected attribute.
+                if (LoadElement(item == "" ? "delay" : item) == null) return 1;
+                LoadGraphics("attribute");
+                m_Host.m_DAList.SelectDALI("Length");
+                m_Host.ShowDAEditorDialog();
+                TakeBack();
+                return 0;
+            }
             Form form = Open(dialog, item);
             if (form == null) return 1;
             if (!form.IsDisposed && !form.Visible) form.Show();
@@ -93,9 +104,81 @@ namespace HostStandIn
                     var editor = new DialogBlockEditor(m_Host) { m_BaseType = kind[0], m_ObjType = kind[1] };
                     editor.ReDraw();
                     return editor;
+                case "solveparams":
+                    if (LoadElement(item == "" ? "system" : item) == null) return null;
+                    var solve = new DialogSolveParams(m_Host);
+                    solve.ReDraw();
+                    return solve;
+                case "attributedisplay":
+                    if (LoadElement(item == "" ? "delay" : item) == null) return null;
+                    LoadGraphics("attribute");
+                    var display = new DialogAttrDisplay(m_Host);
+                    display.ReDraw();
+                    return display;
+                case "attributereverter":
+                    if (LoadElement(item == "" ? "delay" : item) == null) return null;
+                    return new DialogAttrReverter(m_Host);
+                case "addport":
+                    return OpenAddPort(item == "" ? "output-data" : item);
+                case "dataview":
+                    m_Host.m_DataSaver.ArchiveRead(new Archive(new MemoryStream(Samples.RecordedResults())));
+                    m_Host.DrawDataView();
+                    return Application.OpenForms.Cast<Form>().Last();
+                case "text":
+                    if (!LoadGraphics("text")) return null;
+                    var text = new DialogText(m_Host);
+                    text.Redraw();
+                    return text;
+                case "graphics":
+                    // A canvas item belongs to an element; an attribute display shows its Length.
+                    LoadElement("delay");
+                    if (!LoadGraphics(item == "" ? "line" : item)) return null;
+                    var form = new Form { Text = "Drawing settings", AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+                    var settings = new ControlGraphicsEdit(m_Host);
+                    settings.BroadcastReturn += form.Close;
+                    form.Controls.Add(settings);
+                    settings.ReDraw();
+                    return form;
+                case "config":
+                    m_KeptFile = Path.Combine(m_Store, "config.bin");
+                    byte[] config = File.Exists(m_KeptFile) ? File.ReadAllBytes(m_KeptFile) : Samples.Configuration();
+                    m_Host.m_Config.ArchiveRead(new Archive(new MemoryStream(config)));
+                    m_Host.m_DialogConfigWindow = new DialogConfigWindow(m_Host);
+                    m_Host.m_DialogConfigWindow.ReDraw();
+                    return m_Host.m_DialogConfigWindow;
             }
             m_Out.WriteLine("unknown dialog: " + dialog);
             return null;
+        }
+
+        /// <summary>
+        /// Port kinds, as Dialog_AddPort shows them: the m_InputOutput code, then the port type.
+        /// </summary>
+        private static readonly Dictionary<string, int[]> s_PortKinds = new Dictionary<string, int[]>
+        {
+            { "input-item", new[] { 0, 0 } }, { "input-data", new[] { 0, 1 } }, { "input-message", new[] { 0, 2 } },
+            { "output-item", new[] { 1, 3 } }, { "output-data", new[] { 1, 4 } }, { "output-message", new[] { 1, 5 } },
+            { "pool", new[] { 2, 100 } }, { "broadcaster", new[] { 3, 20 } }, { "listener", new[] { 4, 0 } }, { "calendar", new[] { 5, 21 } },
+        };
+
+        /// <summary>Asks for a new port's name on a Delay block; the native program adds the port once the name is given.</summary>
+        private Form OpenAddPort(string portKind)
+        {
+            int[] codes;
+            if (!s_PortKinds.TryGetValue(portKind, out codes))
+            {
+                m_Out.WriteLine("unknown port kind: " + portKind);
+                return null;
+            }
+            LoadElement("delay");
+            var dialog = new Dialog_AddPort(m_Host) { InputOutput = codes[0], ObjType = codes[1] };
+            m_Host.m_DialogAddPort = dialog;
+            dialog.ReDraw();
+            dialog.FormClosed += (s, e) =>
+            {
+                if (dialog.DialogResult == DialogResult.OK) m_Host.m_POList.AddPort(codes[0], codes[1], dialog.textBoxName.Text);
+            };
+            return dialog;
         }
 
         /// <summary>Runs the message loop until every form is closed.</summary>
@@ -131,20 +214,87 @@ namespace HostStandIn
         }
 
         /// <summary>
-        /// Takes the element back through the archive unless AllDone already handed it over, keeps
-        /// it and prints it.
+        /// Hands the drawing settings of a canvas item of that kind (CGraphicBase.ObjTypes without
+        /// its eGraphic prefix, any case) to the host: the ones kept from the last run, else a
+        /// sample showing the attribute Length; false for an unknown kind.
+        /// </summary>
+        public bool LoadGraphics(string itemKind)
+        {
+            string name = Enum.GetNames(typeof(CGraphicBase.ObjTypes)).FirstOrDefault(n => string.Equals(n, "eGraphic" + itemKind, StringComparison.OrdinalIgnoreCase));
+            if (name == null)
+            {
+                m_Out.WriteLine("unknown canvas item: " + itemKind);
+                return false;
+            }
+            m_GraphicsFile = Path.Combine(m_Store, "graphics-" + name + ".bin");
+            if (File.Exists(m_GraphicsFile))
+            {
+                m_Host.m_GrEdit.ArchiveRead(new Archive(new MemoryStream(File.ReadAllBytes(m_GraphicsFile))), m_Host);
+                return true;
+            }
+            m_Host.m_GrEdit = new IPM_GrEdit { m_ObjType = (int)Enum.Parse(typeof(CGraphicBase.ObjTypes), name), m_TextString = "Label", lfHeight = 20, m_DefaultColourB = 128 };
+            m_Host.m_GrEdit.m_SelectedDAListItem = m_Host.m_DAList.m_List.FirstOrDefault(d => d.m_Name == "Length");
+            return true;
+        }
+
+        /// <summary>
+        /// Takes back what was edited through the archive (the element, unless AllDone already
+        /// handed it over; the drawing settings; the configuration), keeps it and prints it.
         /// </summary>
         public void TakeBack()
         {
+            if (m_GraphicsFile != null)
+            {
+                m_Host.WriteGraphicsData();
+                File.WriteAllBytes(m_GraphicsFile, m_ReturnedGraphics);
+                m_Out.WriteLine("drawing settings came back:");
+                foreach (var field in typeof(IPM_GrEdit).GetFields()) m_Out.WriteLine(field.Name + " = " + field.GetValue(m_Host.m_GrEdit));
+            }
+            if (m_KeptFile != null && m_KeptFile.EndsWith("config.bin", StringComparison.Ordinal))
+            {
+                var stream = new MemoryStream();
+                m_Host.m_Config.ArchiveWrite(new Archive(stream));
+                File.WriteAllBytes(m_KeptFile, stream.ToArray());
+                IPM_Config config = m_Host.m_Config;
+                m_Out.WriteLine("configuration came back: library " + config.m_LibraryFile + ", template " + config.m_TemplateFile);
+                foreach (IPM_Text entry in config.m_LibMenuList) m_Out.WriteLine("library file " + entry.m_Value);
+                foreach (IPM_Text entry in config.m_TemplateMenuList) m_Out.WriteLine("template file " + entry.m_Value);
+                return;
+            }
+            if (m_KeptFile == null) return;
             if (!m_EditingDone) m_Host.WriteBlockData();
-            if (m_Returned == null || m_KeptFile == null) return;
-            File.WriteAllBytes(m_KeptFile, m_Returned);
+            File.WriteAllBytes(m_KeptFile, m_ReturnedBlock);
             var block = new IPM_BlockInfo();
-            block.ArchiveRead(new Archive(new MemoryStream(m_Returned)), new HostForDialog());
+            block.ArchiveRead(new Archive(new MemoryStream(m_ReturnedBlock)), new HostForDialog());
             m_Out.WriteLine("element " + block.m_BaseType + "/" + block.m_ObjType + " came back:");
             foreach (IPM_DAListItem dali in block.m_DAList.m_List.Where(d => d.m_IsDeleted == 0))
             {
                 m_Out.WriteLine("attribute " + (dali.IsAssignment() ? dali.m_TargetName + " =>" : dali.m_Name + " =") + " " + dali.m_Expression);
+            }
+            foreach (IPM_POListItem port in block.m_POList.m_List.Where(p => p.m_IsDeleted == 0 && p.m_ParentLevel == 0))
+            {
+                m_Out.WriteLine("port " + port.m_Name + " (" + port.m_InputOutput + "/" + port.m_ObjType + ")");
+            }
+            foreach (IPM_POListItem calendar in block.m_CALList.m_List) m_Out.WriteLine("calendar " + calendar.m_Name);
+            PrintMessages("pre-token", block.m_PreTokenMessageList);
+            PrintMessages("post-token", block.m_PostTokenMessageList);
+            if (block.m_Calendar != null)
+            {
+                m_Out.WriteLine("calendar from " + block.m_Calendar.m_StartDate.m_DT + " to " + block.m_Calendar.m_FinishDate.m_DT);
+                foreach (IPM_CalendarActivity a in block.m_Calendar.m_CalendarActivityList) m_Out.WriteLine("activity " + a.FormatAsExpression());
+            }
+            if (block.m_Schedule != null)
+            {
+                m_Out.WriteLine("schedule from " + block.m_Schedule.m_StartDate.m_DT + " to " + block.m_Schedule.m_FinishDate.m_DT);
+                foreach (IPM_ScheduleItem i in block.m_Schedule.m_ScheduleList) m_Out.WriteLine("item " + i.FormatAsExpression());
+            }
+        }
+
+        private void PrintMessages(string when, IPM_MessageList list)
+        {
+            foreach (IPM_Message message in list.m_List.Where(m => m.m_IsDeleted == 0))
+            {
+                m_Out.WriteLine(when + " message " + message.m_Name + " " + message.FormatForDisplay(m_Host));
             }
         }
 

@@ -164,5 +164,46 @@ namespace HostStandIn
             list.ArchiveWrite(new Archive(stream));
             return stream.ToArray();
         }
+    
+        /// <summary>
+        /// Recorded results as IPM_DataSaver.ArchiveRead reads them: 40 rows of a date, a queue
+        /// length, a waiting time, a cycle time and a text, made up the same way every run.
+        /// </summary>
+        internal static byte[] RecordedResults()
+        {
+            string[] names = { "Time", "Queue", "Wait", "Cycle", "Shift" };
+            const int rows = 40;
+            var random = new Random(1);
+            var columns = new Action<Archive, int>[]
+            {
+                (ar, r) => { ar.Write((int)enumTypes.DateTime); ar.Write((new DateTime(2027, 1, 4, 8, 0, 0).AddMinutes(30 * r) - IPM_Time.Base).TotalSeconds); },
+                (ar, r) => { ar.Write((int)enumTypes.Integer); ar.Write(random.Next(0, 12)); },
+                (ar, r) => { ar.Write((int)enumTypes.Double); ar.Write(Math.Round(5 + 10 * random.NextDouble(), 2)); },
+                (ar, r) => { ar.Write((int)enumTypes.TimeSpan); ar.Write(600.0 + random.Next(0, 1200)); },
+                (ar, r) => { ar.Write((int)enumTypes.String); ar.Write(r < 20 ? "Early" : "Late"); },
+            };
+            var stream = new MemoryStream();
+            var archive = new Archive(stream);
+            archive.Write(names.Length);
+            archive.Write(rows);
+            foreach (string name in names) archive.Write(name);
+            foreach (var column in columns)
+            {
+                for (int r = 0; r < rows; r++) column(archive, r);
+            }
+            return stream.ToArray();
+        }
+
+        /// <summary>A configuration as IPM_Config.ArchiveRead reads it.</summary>
+        internal static byte[] Configuration()
+        {
+            var config = new IPM_Config { m_LibraryFile = "library/Standard.ipl", m_TemplateFile = "templates/Factory.ipt" };
+            config.m_LibMenuList.Add(new IPM_Text { m_Value = "library/Standard.ipl" });
+            config.m_LibMenuList.Add(new IPM_Text { m_Value = "library/Queues.ipl" });
+            config.m_TemplateMenuList.Add(new IPM_Text { m_Value = "templates/Factory.ipt" });
+            var stream = new MemoryStream();
+            config.ArchiveWrite(new Archive(stream));
+            return stream.ToArray();
+        }
     }
 }
