@@ -56,14 +56,12 @@ namespace WindowsFormsControlLibrary1
             m_GenericAttributes.ReDraw();
             foreach (Action reDraw in m_ReDraws) reDraw();
 
-            int width = m_GenericAttributes.Right, height = 0;
-            foreach (Control page in m_Pages)
-            {
-                width = Math.Max(width, page.Right);
-                height = Math.Max(height, page.Bottom);
-            }
+            // The pages scroll, so this control takes the editor's width (or the wider one the
+            // editor gave it when widened) and the height of the tallest page.
+            int height = 0;
+            foreach (Control page in m_Pages) height = Math.Max(height, page.Bottom);
             int margin = (int)(10 * m_Host.m_DpiRatio);
-            width = Math.Max(Math.Max(width + 3 * margin, Width), (int)(950 * m_Host.m_DpiRatio));
+            int width = Math.Max(Width, m_DlgBlockEditor.ClientSize.Width - 3 * margin);
             panelStdAttr.Width = width;
             tabControlPages.Visible = m_Pages.Count > 0;
             tabControlPages.Top = panelStdAttr.Bottom;

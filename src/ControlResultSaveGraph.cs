@@ -301,7 +301,7 @@ namespace WindowsFormsControlLibrary1
                 // ReDraw changes which groups show, and so the height; BroadcastResize lets the
                 // owner lay out around the new size.
                 ReDraw();
-                BroadcastResize();
+                BroadcastResize?.Invoke();
             }
 
             if (m_SimResultControl != null)

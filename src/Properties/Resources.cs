@@ -1,6 +1,7 @@
 /*
  * The images of the buttons and labels. The artwork is missing, so each name gives a blank
- * (transparent) placeholder of the size its buttons use.
+ * placeholder of the size its buttons use: transparent, with a thin grey frame so that a flat
+ * button without text can still be found.
  */
 using System.Drawing;
 
@@ -10,7 +11,12 @@ namespace WindowsFormsControlLibrary1.Properties
     {
         private static Bitmap Blank(int Size)
         {
-            return new Bitmap(Size, Size);
+            var image = new Bitmap(Size, Size);
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.DrawRectangle(Pens.Gray, 1, 1, Size - 3, Size - 3);
+            }
+            return image;
         }
 
         internal static Bitmap add_32 { get { return Blank(32); } }
