@@ -52,6 +52,11 @@ namespace WindowsFormsControlLibrary1
             m_Host = Host;
            
             InitializeComponent();
+            // Mono raises CellClick before it moves the selection, so the flags follow the
+            // selection itself as well.
+            dataGridView1.SelectionChanged += (sender, e) => dataGridView1_CellClick(sender, null);
+            // Mono shows the new-row line on a read-only grid too, and export would write it.
+            dataGridView1.AllowUserToAddRows = false;
 
             m_IsReDrawing = false;
 

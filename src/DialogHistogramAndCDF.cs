@@ -1063,9 +1063,9 @@ namespace WindowsFormsControlLibrary1
                         m_XAxisMin = new DateTime(((DateTime)m_DataMin).Ticks);
                         m_XAxisMax = new DateTime(((DateTime)m_DataMax).Ticks);
                     }
-                    // Integer division drops the remainder. A span of 1,000,003 ticks over 10 bars
-                    // gives 100,000-tick bars, and the last 3 ticks lie past the last bar edge.
-                    tickbinsize = (maxTick / m_Bins);
+                    // Rounded up, so the last bar edge lies just past the upper limit and the
+                    // largest value is counted: 1,000,003 ticks over 10 bars give 100,001-tick bars.
+                    tickbinsize = (maxTick / m_Bins) + 1;
 
                     break;
                 case (int)enumTypes.TimeSpan:
@@ -1081,7 +1081,7 @@ namespace WindowsFormsControlLibrary1
                         m_XAxisMin = new TimeSpan(((TimeSpan)m_DataMin).Ticks);
                         m_XAxisMax = new TimeSpan(((TimeSpan)m_DataMax).Ticks);
                     }
-                    tickbinsize = (maxTick / m_Bins);
+                    tickbinsize = (maxTick / m_Bins) + 1;
 
                     // Uses the same zero-straddle test as the numeric branch, but steps by the
                     // whole span maxTick. On a match, the minimum moves down by testmax, the span
@@ -1724,8 +1724,8 @@ namespace WindowsFormsControlLibrary1
             {
                 case (int)enumTypes.Integer:
                 case (int)enumTypes.Double:
-                    double minVal = (double)minOb;
-                    range = (double)rangeOb;
+                    double minVal = Convert.ToDouble(minOb); // the CDF passes an Integer column's own ints
+                    range = Convert.ToDouble(rangeOb);
 
 
                     chart1.Series[0].XValueType = ChartValueType.Double;

@@ -429,7 +429,7 @@ namespace WindowsFormsControlLibrary1
 
             for (int i = 1; i < stats.m_SampleSize; i++) // sum up the values in one pass.
             {
-                IPM_TypePair foo = m_Host.m_DataSaver.m_pRows[i].m_Data[index];
+                IPM_TypePair foo = new IPM_TypePair { m_type = DataType, m_data = SortedList[i] };
                 switch (foo.m_type)
                 {
                     case (byte)InputDataPair.FirstIOType.Integer:
@@ -484,36 +484,36 @@ namespace WindowsFormsControlLibrary1
 
 
             //calc mean and stddev
-            for (int i = 1; i < stats.m_SampleSize; i++)
+            for (int i = 0; i < stats.m_SampleSize; i++)
             {
                 switch (DataType)
                 {
                     case 1:
-                        diff = (Int32)(m_Host.m_DataSaver.m_pRows[i].m_Data[index].m_data) - mean_from_int;
+                        diff = (Int32)(SortedList[i]) - mean_from_int;
 
                         diff2 = diff2 + diff * diff;
                         break;
                     case 2:
                         double val;
-                        if (m_Host.m_DataSaver.m_pRows[i].m_Data[index].m_data is int)
+                        if (SortedList[i] is int)
                         {
-                            val = (int)(m_Host.m_DataSaver.m_pRows[i].m_Data[index].m_data);
+                            val = (int)(SortedList[i]);
                         }
                         else
                         {
-                            val = (Double)(m_Host.m_DataSaver.m_pRows[i].m_Data[index].m_data);
+                            val = (Double)(SortedList[i]);
                         }
                         stddiff = val - mean_from_double;
                         stddiff2 = stddiff2 + (stddiff * stddiff);
                         break;
 
                     case 3:
-                        stddiff = ((DateTime)(m_Host.m_DataSaver.m_pRows[i].m_Data[index].m_data)).Ticks - mean_from_datetime.Ticks;
+                        stddiff = ((DateTime)(SortedList[i])).Ticks - mean_from_datetime.Ticks;
 
                         stddiff2 = stddiff2 + (stddiff * stddiff);
                         break;
                     case 6:
-                        stddiff = ((TimeSpan)(m_Host.m_DataSaver.m_pRows[i].m_Data[index].m_data)).Ticks - mean_from_timespan.Ticks;
+                        stddiff = ((TimeSpan)(SortedList[i])).Ticks - mean_from_timespan.Ticks;
                         stddiff2 = stddiff2 + (stddiff * stddiff);
                         break;
 
@@ -887,6 +887,63 @@ namespace WindowsFormsControlLibrary1
                     break;
             }
             return result;
+        }
+
+        /// <summary>One recorded column, row by row: each row's value, or null where the row has none.</summary>
+        public List<object> GetColumn(int index)
+        {
+            List<object> column = new List<object>();
+            for (int i = 0; i < m_Host.m_DataSaver.m_RowCount; i++)
+            {
+                List<IPM_TypePair> data = m_Host.m_DataSaver.m_pRows[i].m_Data;
+                column.Add(index < data.Count && data[index] != null ? data[index].m_data : null);
+            }
+            return column;
+        }
+
+        /// <summary>
+        /// The widest kind (InputDataPair.FirstIOType) among the values, so a column of integers
+        /// and reals is Real; -2 when there are no values.
+        /// </summary>
+        public int GetColumnType(List<object> Column)
+        {
+            int type = -2;
+            foreach (object ob in Column)
+            {
+                if (ob != null) type = Math.Max(type, Get_IP_Type(ob));
+            }
+            return type;
+        }
+
+        /// <summary>
+        /// The value as a chart plots it: a number as it is, a date as an OLE Automation date (for
+        /// a date axis), a duration in the unit given (GraphDialog.enTimeDisplayUnit).
+        /// </summary>
+        public double GetChartValue(object ob, int TimeUnit)
+        {
+            if (ob is DateTime)
+            {
+                return ((DateTime)ob).ToOADate();
+            }
+            if (ob is TimeSpan)
+            {
+                TimeSpan ts = (TimeSpan)ob;
+                switch (TimeUnit)
+                {
+                    case (int)GraphDialog.enTimeDisplayUnit.minute: return ts.TotalMinutes;
+                    case (int)GraphDialog.enTimeDisplayUnit.hour: return ts.TotalHours;
+                    case (int)GraphDialog.enTimeDisplayUnit.day: return ts.TotalDays;
+                    case (int)GraphDialog.enTimeDisplayUnit.nano_s: return ts.Ticks;
+                    default: return ts.TotalSeconds;
+                }
+            }
+            return Convert.ToDouble(ob);
+        }
+
+        public string GetTimeUnitName(int TimeUnit)
+        {
+            string[] names = { "seconds", "minutes", "hours", "days", "100 ns" };
+            return names[TimeUnit];
         }
 
     }

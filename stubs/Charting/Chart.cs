@@ -2,7 +2,7 @@
 // that throws NotImplementedException. It is built as its own assembly (ChartingStandIn) so the
 // Mono one is never loaded, and holds only the members the library calls: it keeps what the code
 // sets, works out an axis' automatic Minimum and Maximum from the points on RecalculateAxesScale,
-// and draws plain columns, areas, lines or points.
+// and draws plain columns, areas, lines or points (in each point's own colour where it has one).
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -48,16 +48,18 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
             if (ChartAreas.Count == 0) return;
             ChartArea area = ChartAreas[0];
-            area.RecalculateAxesScale();
+            area.Recalculate();
             var plot = new RectangleF(60, top + 10, Width - 80, Height - top - 50);
             if (plot.Width <= 0 || plot.Height <= 0) return;
             using (var back = new SolidBrush(area.BackColor)) g.FillRectangle(back, plot);
             g.DrawRectangle(Pens.Black, plot.X, plot.Y, plot.Width, plot.Height);
             bool dates = Series.Any(s => s.XValueType == ChartValueType.DateTime);
+            bool yDates = Series.Any(s => s.YValueType == ChartValueType.DateTime);
             g.DrawString(area.AxisX.Label(area.AxisX.Minimum, dates), Font, Brushes.Black, plot.Left, plot.Bottom + 2);
-            g.DrawString(area.AxisX.Label(area.AxisX.Maximum, dates), Font, Brushes.Black, plot.Right - 40, plot.Bottom + 2);
-            g.DrawString(area.AxisY.Label(area.AxisY.Maximum, false), Font, Brushes.Black, 2, plot.Top);
-            g.DrawString(area.AxisY.Label(area.AxisY.Minimum, false), Font, Brushes.Black, 2, plot.Bottom - Font.Height);
+            string xMaximum = area.AxisX.Label(area.AxisX.Maximum, dates);
+            g.DrawString(xMaximum, Font, Brushes.Black, plot.Right - g.MeasureString(xMaximum, Font).Width, plot.Bottom + 2);
+            g.DrawString(area.AxisY.Label(area.AxisY.Maximum, yDates), Font, Brushes.Black, 2, plot.Top);
+            g.DrawString(area.AxisY.Label(area.AxisY.Minimum, yDates), Font, Brushes.Black, 2, plot.Bottom - Font.Height);
             g.DrawString(area.AxisX.Title, Font, Brushes.Black, plot.Left + plot.Width / 2 - 40, plot.Bottom + 4 + Font.Height);
             g.DrawString(area.AxisY.Title, Font, Brushes.Black, 2, plot.Top + plot.Height / 2);
             Color colour = PaletteCustomColors.Length > 0 ? PaletteCustomColors[0] : Color.SteelBlue;
@@ -115,11 +117,18 @@ namespace System.Windows.Forms.DataVisualization.Charting
         /// <summary>Works out the automatic limits of both axes from the points of this area's series.</summary>
         public void RecalculateAxesScale()
         {
+            Recalculate();
+            if (Owner != null) Owner.Invalidate();
+        }
+
+        /// <summary>The same without asking for a repaint, for the painting itself.</summary>
+        internal void Recalculate()
+        {
             DataPoint[] points = Owner == null ? new DataPoint[0] : SeriesIn(Owner.Series).SelectMany(s => s.Points).ToArray();
             bool dates = Owner != null && SeriesIn(Owner.Series).Any(s => s.XValueType == ChartValueType.DateTime);
+            bool yDates = Owner != null && SeriesIn(Owner.Series).Any(s => s.YValueType == ChartValueType.DateTime);
             AxisX.Recalculate(points.Select(p => p.XValue).ToArray(), !dates);
-            AxisY.Recalculate(points.Select(p => p.YValues[0]).ToArray(), true);
-            if (Owner != null) Owner.Invalidate();
+            AxisY.Recalculate(points.Select(p => p.YValues[0]).ToArray(), !yDates);
         }
     }
 
@@ -198,6 +207,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string LegendText { get; set; } = "";
         public SeriesChartType ChartType { get; set; } = SeriesChartType.Column;
         public ChartValueType XValueType { get; set; }
+        public ChartValueType YValueType { get; set; }
         public DataPointCollection Points { get; } = new DataPointCollection();
 
         public Series() { }
@@ -229,7 +239,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         if (pts.Length > 1) g.DrawLines(pen, pts);
                         break;
                     default:
-                        foreach (PointF p in pts) g.FillEllipse(brush, p.X - 3, p.Y - 3, 6, 6);
+                        for (int i = 0; i < pts.Length; i++)
+                        {
+                            using (var own = new SolidBrush(Points[i].Color.IsEmpty ? colour : Points[i].Color)) g.FillEllipse(own, pts[i].X - 3, pts[i].Y - 3, 6, 6);
+                        }
                         break;
                 }
                 g.ResetClip();
@@ -239,12 +252,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPointCollection : Collection<DataPoint>
     {
-        /// <summary>Adds a point; a date x is kept as an OLE Automation date, as the real chart does.</summary>
+        /// <summary>Adds a point; a date is kept as an OLE Automation date, as the real chart does.</summary>
         public int AddXY(object xValue, object yValue)
         {
-            double x = xValue is DateTime ? ((DateTime)xValue).ToOADate() : Convert.ToDouble(xValue);
-            Add(new DataPoint(x, Convert.ToDouble(yValue)));
+            Add(new DataPoint(ToDouble(xValue), ToDouble(yValue)));
             return Count - 1;
+        }
+
+        private static double ToDouble(object value)
+        {
+            return value is DateTime ? ((DateTime)value).ToOADate() : Convert.ToDouble(value);
         }
     }
 
@@ -252,6 +269,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public double XValue { get; set; }
         public double[] YValues { get; set; }
+        /// <summary>The point's own colour; empty for the series' colour.</summary>
+        public Color Color { get; set; }
 
         public DataPoint(double xValue, double yValue)
         {

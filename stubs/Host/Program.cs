@@ -123,7 +123,10 @@ namespace HostStandIn
                 case "dataview":
                     m_Host.m_DataSaver.ArchiveRead(new Archive(new MemoryStream(Samples.RecordedResults())));
                     m_Host.DrawDataView();
-                    return Application.OpenForms.Cast<Form>().Last();
+                    Form view = Application.OpenForms.Cast<Form>().Last();
+                    // The charts opened from the recorded results close with them.
+                    view.FormClosed += (s, e) => { foreach (Form chart in Application.OpenForms.Cast<Form>().ToList()) chart.Close(); };
+                    return view;
                 case "text":
                     if (!LoadGraphics("text")) return null;
                     var text = new DialogText(m_Host);
