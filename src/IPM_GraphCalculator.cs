@@ -763,6 +763,14 @@ namespace WindowsFormsControlLibrary1
             int llow = (Fraction);
             int low = llow;
             int high = low + 1;
+            // Each value stands at the middle of its share, so below that middle the result lies
+            // between the value before and this one.
+            if (realremainder < 0.5 && low > 0)
+            {
+                high = low;
+                low--;
+                realremainder += 1;
+            }
             double bar;
             double r;
 
