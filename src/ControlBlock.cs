@@ -170,6 +170,12 @@ namespace WindowsFormsControlLibrary1
         {
             var calendars = new ControlCalendar { m_Host = m_Host, m_DlgBlockEditor = m_DlgBlockEditor, m_SubsystemControl = this };
             AddPage("Calendars", calendars, calendars.ReDraw, calendars.SaveWhatYouSee);
+            // A calendar is an element of its own, which only the native program holds: it opens
+            // the calendar's editor on the one selected here.
+            calendars.buttonCalendarEditor.Click += (s, e) =>
+            {
+                if (m_Host.m_BlockInfo.m_CALList.m_Selected >= 0) m_Host.OpenDialog(IPSYS_MESSAGE.IPC_OPENDIALOG_CALENDAR);
+            };
             var stores = new ControlTokenStores { m_Host = m_Host, m_DlgBlockEditor = m_DlgBlockEditor, m_SubsystemControl = this };
             AddPage("Token stores", stores, stores.ReDraw, stores.SaveWhatYouSee);
             var broadcasters = new ControlBroadcaster { m_Host = m_Host, m_DlgBlockEditor = m_DlgBlockEditor, m_SubsystemControl = this };

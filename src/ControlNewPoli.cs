@@ -32,6 +32,8 @@ namespace WindowsFormsControlLibrary1
             Controls.Add(labelBanner);
             Controls.Add(textBoxNewName);
             Size = new Size(215, 28);
+            // Fills the owner's panel, covering the placeholder label the designer left there.
+            Dock = DockStyle.Fill;
         }
 
         public void SetToolTip(string Text, int Delay)

@@ -1,6 +1,6 @@
 /*
- * Renames or deletes the item selected in the element's PO list (the broadcaster and token
- * store panels), then redraws the panel that owns it.
+ * Renames or deletes the item picked in the list beside it (m_Item, which ControlPOLILister sets;
+ * the broadcaster and token store panels), then redraws the panel that owns it.
  */
 using System.Drawing;
 using System.Windows.Forms;
@@ -13,6 +13,8 @@ namespace WindowsFormsControlLibrary1
         public string m_Banner = "";
         public ControlBroadcaster m_ControlBroadcaster;
         public ControlTokenStores m_ControlTokenStores;
+        /// <summary>The item picked in the list this control edits; null for none.</summary>
+        public IPM_POListItem m_Item;
         public TextBox textBoxName = new TextBox();
         public Button buttonRename = new Button();
         public Button buttonDelete = new Button();
@@ -23,54 +25,45 @@ namespace WindowsFormsControlLibrary1
             labelBanner.AutoSize = true;
             labelBanner.Location = new Point(0, 0);
             textBoxName.Location = new Point(0, 20);
-            textBoxName.Width = 150;
+            textBoxName.Width = 200;
             textBoxName.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) { e.SuppressKeyPress = true; Rename(); } };
             buttonRename.Text = "Rename";
-            buttonRename.Location = new Point(155, 18);
+            buttonRename.Location = new Point(0, 46);
             buttonRename.Click += (s, e) => Rename();
             buttonDelete.Text = "Delete";
-            buttonDelete.Location = new Point(235, 18);
+            buttonDelete.Location = new Point(80, 46);
             buttonDelete.Click += (s, e) => Delete();
             Controls.AddRange(new Control[] { labelBanner, textBoxName, buttonRename, buttonDelete });
-            Size = new Size(315, 48);
-        }
-
-        private IPM_POListItem Selected()
-        {
-            IPM_POList list = m_Host.m_POList;
-            return list.m_Selected >= 0 && list.m_Selected < list.m_List.Count ? list.m_List[list.m_Selected] : null;
+            Size = new Size(205, 72);
         }
 
         public void ReDraw()
         {
             labelBanner.Text = m_Banner;
-            IPM_POListItem item = Selected();
-            textBoxName.Text = item != null ? item.m_Name : "";
-            Enabled = item != null;
+            textBoxName.Text = m_Item != null ? m_Item.m_Name : "";
+            Enabled = m_Item != null;
         }
 
         /// <summary>Keeps a new name typed but not yet confirmed.</summary>
         public void SaveWhatYouSee()
         {
-            IPM_POListItem item = Selected();
-            if (item != null && textBoxName.Text.Trim() != item.m_Name) Rename();
+            if (m_Item != null && textBoxName.Text.Trim() != m_Item.m_Name) Rename();
         }
 
         private void Rename()
         {
-            IPM_POListItem item = Selected();
             string name = textBoxName.Text.Trim();
-            if (item == null || m_Host.CheckAttrNameSyntax(name) == 1) return;
-            item.m_Name = name;
+            if (m_Item == null || m_Host.CheckAttrNameSyntax(name) == 1) return;
+            m_Item.m_Name = name;
             OwnerReDraw();
         }
 
         private void Delete()
         {
-            IPM_POList list = m_Host.m_POList;
-            if (Selected() == null) return;
-            list.m_List.RemoveAt(list.m_Selected);
-            list.SelectPOLI(-1);
+            if (m_Item == null) return;
+            m_Host.m_POList.m_List.Remove(m_Item);
+            m_Host.m_POList.SelectPOLI(-1);
+            m_Item = null;
             OwnerReDraw();
         }
 

@@ -1,8 +1,9 @@
 /*
  * Lists the live items of one kind from a PO list (the element's own unless m_SourceList is
  * set), by m_ListType: 7 the calendars visible to the element, 8 the element's own calendars,
- * 10 token stores, 12 broadcasters. Picking one selects it in the source list; for type 7 the
- * pick is also the element's calendar (system attribute 42).
+ * 10 token stores, 12 broadcasters. Picking one selects it in the source list and hands it to
+ * the editor beside the list (m_ControlPOLIEdit); for type 7 the pick is also the element's
+ * calendar (system attribute 42).
  */
 using System.Collections.Generic;
 using System.Drawing;
@@ -65,7 +66,16 @@ namespace WindowsFormsControlLibrary1
             }
             m_IsEmpty = m_Indices.Count == 0;
             m_IsReDrawing = false;
-            if (m_ControlPOLIEdit != null) m_ControlPOLIEdit.ReDraw();
+            TellEditor();
+        }
+
+        /// <summary>Hands the item picked in this list, or null, to the editor beside it.</summary>
+        private void TellEditor()
+        {
+            if (m_ControlPOLIEdit == null) return;
+            int picked = listBoxItems.SelectedIndex;
+            m_ControlPOLIEdit.m_Item = picked >= 0 ? Source.m_List[m_Indices[picked]] : null;
+            m_ControlPOLIEdit.ReDraw();
         }
 
         /// <summary>Fits the height to the items and the width to the longest name.</summary>
@@ -93,7 +103,7 @@ namespace WindowsFormsControlLibrary1
                     calendar.m_CurrentValue = calendar.m_Expression;
                 }
             }
-            if (m_ControlPOLIEdit != null) m_ControlPOLIEdit.ReDraw();
+            TellEditor();
         }
     }
 }

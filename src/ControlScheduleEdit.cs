@@ -107,7 +107,7 @@ namespace WindowsFormsControlLibrary1
             m_IsReDrawing = true;
             m_StartTimeDisplay.m_Time = m_Schedule.m_StartDate;
             // Keeps new items from defaulting to a time before the schedule start.
-            if (m_ActivityStart < m_Schedule.m_StartDate) { m_ActivityStart = m_Schedule.m_StartDate; }
+            if (m_ActivityStart < m_Schedule.m_StartDate) { m_ActivityStart = new IPM_Time(m_Schedule.m_StartDate.m_DT); }
             m_ActivityStartTimeDisplay.m_Time = m_ActivityStart;
             m_FinishTimeDisplay.m_Time = m_Schedule.m_FinishDate;
 
@@ -330,6 +330,8 @@ namespace WindowsFormsControlLibrary1
                 // of the line; after the last field the index passes the line's length, so any
                 // missing trailing fields are read as empty.
                 StreamReader sr = new StreamReader(saveFileDialog1.FileName);
+                try
+                {
                 while (!sr.EndOfStream)
                 {
                     string line = sr.ReadLine();
@@ -359,7 +361,8 @@ namespace WindowsFormsControlLibrary1
                     else
                     {
                         // Int32.Parse throws on text that is not a number, and the DateTime
-                        // constructor throws on a date or time that does not exist.
+                        // constructor throws on a date or time that does not exist; either ends
+                        // the import with a message below.
                         year = Int32.Parse(oneItem);
                     }
                     oneItem = "";
@@ -496,6 +499,13 @@ namespace WindowsFormsControlLibrary1
                     thisSchedItem.m_Quant = quantity;
                     ScheduleList.Add(thisSchedItem);
                 }//end reading
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentOutOfRangeException)
+                {
+                    // A line that is no number or no date stops the import and keeps the schedule.
+                    m_Host.UserMessageInfo("Cannot import: each line must be year,month,day,hour,minute,second,quantity of a real date!", 2);
+                    ScheduleList.Clear();
+                }
                 sr.Close();
             }//end ok
             // A cancelled dialog or an empty file leaves the current schedule unchanged.

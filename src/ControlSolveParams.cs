@@ -368,17 +368,16 @@ namespace WindowsFormsControlLibrary1
             m_TimeTreatmentDALI.m_Expression = "0";
             m_TimeTreatmentDALI.m_CurrentValue = "0";
 
-            // double.Parse throws FormatException on text that is not a number. When the start
-            // value is 0, the start is seeded with the current time and the finish with that time
-            // plus the finish value read as seconds, so a finish of 3600 gives now plus one hour.
-            double Start = double.Parse(m_StartDALI.m_CurrentValue);
-            if (Start == 0)
+            // When the start value is 0, the start is seeded with the current time and the finish
+            // with that time plus the finish value read as seconds, so a finish of 3600 gives now
+            // plus one hour. A start that is no number (a date) is kept.
+            if (double.TryParse(m_StartDALI.m_CurrentValue, out double Start) && Start == 0)
             {
                 DateTime SelectionStart = DateTime.Now;
                 m_StartDALI.m_Expression = GetDateExpression(SelectionStart);
                 m_StartDALI.m_StampValue = GetStartDateStampValue(SelectionStart);
 
-                double Finish = double.Parse(m_FinishDALI.m_CurrentValue);
+                double.TryParse(m_FinishDALI.m_CurrentValue, out double Finish);
                 SelectionStart = SelectionStart.AddSeconds(Finish);
                 m_FinishDALI.m_Expression = GetDateExpression(SelectionStart);
                 m_FinishDALI.m_StampValue = GetStartDateStampValue(SelectionStart);

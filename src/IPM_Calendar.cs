@@ -219,12 +219,24 @@ namespace WindowsFormsControlLibrary1
                                 --i;
                             }
                         }
-                        A2.m_OnTime.CopyFrom(CA.m_OnTime);
+                        // Every activity before A2 lay inside CA and is gone: CA joins A2 only
+                        // if it reaches it.
+                        if (A2.Contains(CA.m_OffTime))
+                        {
+                            A2.m_OnTime.CopyFrom(CA.m_OnTime);
+                        }
+                        else
+                        {
+                            Cal.m_CalendarActivityList.Insert(0, new IPM_CalendarActivity(CA));
+                        }
                         return Cal;
                     }
                     break;
             }
-            return Cal;
+            // Only an activity that ends after every one in the list gets here: the ones it covers
+            // go, and it joins the one it starts in, if any.
+            Cal.m_CalendarActivityList.RemoveAll(X => X.m_OnTime >= CA.m_OnTime);
+            return Cal + CA;
         }
     }
 }

@@ -76,6 +76,8 @@ namespace WindowsFormsControlLibrary1
     public static class IPSYS_MESSAGE
     {
         public const int IPC_OPENDIALOG_STATES = 1;
+        /// <summary>The block editor of the calendar selected in m_BlockInfo.m_CALList.</summary>
+        public const int IPC_OPENDIALOG_CALENDAR = 2;
     }
 
     /// <summary>

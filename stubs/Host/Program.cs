@@ -32,6 +32,8 @@ namespace HostStandIn
         private byte[] m_ReturnedBlock, m_ReturnedGraphics;
         private bool m_EditingDone;
         private readonly TextWriter m_Out;
+        /// <summary>Forms already open when this one started (the editor a calendar editor is opened from).</summary>
+        private readonly List<Form> m_OpenBefore = Application.OpenForms.Cast<Form>().ToList();
 
         public NativeProgram(string store, TextWriter output)
         {
@@ -41,7 +43,11 @@ namespace HostStandIn
             m_Host.BlockDataWritten += data => m_ReturnedBlock = data;
             m_Host.GraphicsDataWritten += data => m_ReturnedGraphics = data;
             m_Host.NativeCommand += command => m_Out.WriteLine("native command " + command);
-            m_Host.DialogRequested += dialog => m_Out.WriteLine("OpenDialog " + dialog);
+            m_Host.DialogRequested += dialog =>
+            {
+                m_Out.WriteLine("OpenDialog " + dialog);
+                if (dialog == IPSYS_MESSAGE.IPC_OPENDIALOG_CALENDAR) EditCalendar();
+            };
             m_Host.HelpRequested += url => m_Out.WriteLine("StartHelp " + url);
             m_Host.MessageShown += (text, severity) => m_Out.WriteLine("message [" + severity + "] " + text);
             m_Host.RedrawRequested += () => m_Out.WriteLine("redraw all");
@@ -50,7 +56,7 @@ namespace HostStandIn
             m_Host.EditingDone += () =>
             {
                 m_EditingDone = true;
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+                foreach (Form form in Application.OpenForms.Cast<Form>().Except(m_OpenBefore).ToList()) form.Close();
             };
         }
 
@@ -181,6 +187,24 @@ namespace HostStandIn
             return dialog;
         }
 
+        /// <summary>
+        /// Opens the block editor of the calendar selected in the element's calendar list, on the
+        /// calendar element kept under its name (else a sample), and waits until it is closed.
+        /// </summary>
+        private void EditCalendar()
+        {
+            IPM_POList calendars = m_Host.m_BlockInfo.m_CALList;
+            var native = new NativeProgram(m_Store, m_Out);
+            string name = calendars.m_List[calendars.m_Selected].m_Name;
+            int[] kind = native.LoadElement("calendar", name);
+            native.m_Host.GetNameDALI().m_Expression = "\"" + name + "\"";
+            native.m_Host.GetNameDALI().m_CurrentValue = name;
+            var editor = new DialogBlockEditor(native.m_Host) { m_BaseType = kind[0], m_ObjType = kind[1] };
+            editor.ReDraw();
+            editor.ShowDialog();
+            native.TakeBack();
+        }
+
         /// <summary>Runs the message loop until every form is closed.</summary>
         private static void WaitForForms()
         {
@@ -191,8 +215,11 @@ namespace HostStandIn
             timer.Dispose();
         }
 
-        /// <summary>Hands the stored element of that kind, or a new sample, to the host; null for an unknown kind.</summary>
-        public int[] LoadElement(string kindName)
+        /// <summary>
+        /// Hands the stored element of that kind (and name, if given), or a new sample, to the
+        /// host; null for an unknown kind.
+        /// </summary>
+        public int[] LoadElement(string kindName, string name = null)
         {
             int[] kind;
             if (!Samples.Kinds.TryGetValue(kindName, out kind))
@@ -206,7 +233,7 @@ namespace HostStandIn
                 }
                 kind = new[] { baseType, objType };
             }
-            m_KeptFile = Path.Combine(m_Store, "element-" + kind[0] + "-" + kind[1] + ".bin");
+            m_KeptFile = Path.Combine(m_Store, "element-" + kind[0] + "-" + kind[1] + (name == null ? "" : "-" + name) + ".bin");
             byte[] data = File.Exists(m_KeptFile) ? File.ReadAllBytes(m_KeptFile) : Samples.Element(m_Host, kind[0], kind[1]);
             m_Host.ReadBlockData(new Archive(new MemoryStream(data)));
             m_Host.m_StdExpressions.ArchiveRead(new Archive(new MemoryStream(Samples.StandardExpressions(m_Host))), m_Host);
@@ -275,6 +302,10 @@ namespace HostStandIn
             {
                 m_Out.WriteLine("port " + port.m_Name + " (" + port.m_InputOutput + "/" + port.m_ObjType + ")");
             }
+            foreach (IPM_POListItem item in block.m_POList.m_List.Where(p => p.m_IsDeleted == 0 && p.m_ParentLevel > 0))
+            {
+                m_Out.WriteLine("visible " + item.m_Name + " (" + item.m_InputOutput + "/" + item.m_ObjType + ")");
+            }
             foreach (IPM_POListItem calendar in block.m_CALList.m_List) m_Out.WriteLine("calendar " + calendar.m_Name);
             PrintMessages("pre-token", block.m_PreTokenMessageList);
             PrintMessages("post-token", block.m_PostTokenMessageList);
@@ -300,13 +331,15 @@ namespace HostStandIn
 
         /// <summary>
         /// The native program's evaluation, as far as a stand-in goes: a number or a text is its
-        /// own value, plain arithmetic is worked out, anything else keeps the value it had.
+        /// own value, plain arithmetic is worked out, anything else keeps the value it had; a
+        /// date also gets its stamp.
         /// </summary>
         private void Evaluate()
         {
             foreach (IPM_DAListItem dali in m_Host.m_DAList.m_List)
             {
                 string expression = dali.m_Expression.Trim();
+                Samples.DateStamp(expression, ref dali.m_StampValue);
                 if (m_Host.CheckBasicText(expression) == 0)
                 {
                     dali.m_CurrentValue = expression.Trim('"');

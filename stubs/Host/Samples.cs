@@ -4,8 +4,10 @@
 // a block, its ports.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using ArchiveSerialization;
 using WindowsFormsControlLibrary1;
 
@@ -84,7 +86,21 @@ namespace HostStandIn
             dali.m_Expression = expression;
             dali.m_CurrentValue = host.CheckBasicText(expression) == 0 ? expression.Trim('"') : expression;
             if (host.CheckBasicText(expression) == 0) dali.m_PresentAs = 1;
+            DateStamp(expression, ref dali.m_StampValue);
             return dali;
+        }
+
+        /// <summary>
+        /// The stamp (seconds since 1970) of a date written as date(y,m,d) + time_span(d,h,m,s),
+        /// which the native program keeps with a date attribute; anything else leaves it as it is.
+        /// </summary>
+        internal static void DateStamp(string expression, ref double stamp)
+        {
+            Match m = Regex.Match(expression, @"^\s*date\((\d+,\d+,\d+)\)\s*\+\s*time_span\((\d+),(\d+),(\d+),(\d+)\)\s*$");
+            DateTime day;
+            if (!m.Success || !DateTime.TryParseExact(m.Groups[1].Value, "yyyy,M,d", CultureInfo.InvariantCulture, DateTimeStyles.None, out day)) return;
+            double[] span = Enumerable.Range(2, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
+            stamp = (day - IPM_Time.Base).TotalSeconds + ((span[0] * 24 + span[1]) * 60 + span[2]) * 60 + span[3];
         }
 
         private static IPM_POListItem Item(int index, int inputOutput, int objType, int parentLevel, string name)
