@@ -543,6 +543,8 @@ namespace WindowsFormsControlLibrary1
 
             FontDialog fd = new FontDialog();
             fd.MinSize = 2;
+            // Mono's dialog, given a minimum alone, lists no sizes and throws when the font is set.
+            fd.MaxSize = 1638;
             fd.Font = myFont;
 
             DialogResult result = fd.ShowDialog();

@@ -501,6 +501,8 @@ namespace WindowsFormsControlLibrary1
             FontDialog fontDialog = new FontDialog();
             // A minimum of 2 keeps the dialog from offering sizes below 2.
             fontDialog.MinSize = 2;
+            // Mono's dialog, given a minimum alone, lists no sizes and throws when the font is set.
+            fontDialog.MaxSize = 1638;
             fontDialog.Font = font;
             if (fontDialog.ShowDialog() == DialogResult.OK)
             {
@@ -1823,6 +1825,7 @@ namespace WindowsFormsControlLibrary1
             }
             if (this.m_ControlExpressionDisplay.SaveWhatYouSee() != 0)
             {
+                this.m_IsSaving = false;
                 return 1;
             }
             if (this.m_ControlSaveGraph != null)
@@ -2081,7 +2084,8 @@ namespace WindowsFormsControlLibrary1
                         {
                             val = this.panelSaveGraph.Width;
                         }
-                        this.panelSaveGraph.Left = 0;
+                        // Beside its title, as ReSize places it; at 0 the title panel covers it.
+                        this.panelSaveGraph.Left = this.LeftMargin;
                         this.m_ControlSaveGraph.ReDraw();
                         this.panelSaveGraph.Height = this.m_ControlSaveGraph.Bottom + ((int) (10f * this.m_Host.m_DpiRatio));
                         this.panelDRTitle.Show();

@@ -274,6 +274,8 @@ namespace WindowsFormsControlLibrary1
             panelPracRandom.Hide();
             panelConditional.Hide();
             panelArrayFunctions.Hide();
+            panelMatrixFunctions.Hide();
+            panelImportExportFunctions.Hide();
             panelMiniDoc.Hide();
 
 			textBoxExpression.Text = m_DALI.m_Expression;
@@ -513,7 +515,7 @@ namespace WindowsFormsControlLibrary1
             }
             if (posh > maxh)
             {
-                maxh = wdt;
+                maxh = this.groupBoxFunctions.Bottom;
             }
 
             groupBoxRefNames.Top = nh;

@@ -148,6 +148,8 @@ namespace WindowsFormsControlLibrary1
 			Font ExistingFont = m_Host.GetFontFromAttributes();
             FontDialog FontD = new FontDialog();
 			FontD.MinSize = 2;
+			// Mono's dialog, given a minimum alone, lists no sizes and throws when the font is set.
+			FontD.MaxSize = 1638;
 			FontD.Font = ExistingFont;
 			if (FontD.ShowDialog() == DialogResult.OK)
 			{

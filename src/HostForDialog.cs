@@ -223,15 +223,19 @@ namespace WindowsFormsControlLibrary1
 
         /// <summary>
         /// True when the attribute cannot be presented that way: 1 needs a plain text, 2 a
-        /// choice index, 3 and 4 a date; 0 (a value) always fits.
+        /// choice index (its value a whole number from 0; the choices are typed once it is a
+        /// choice), 3 and 4 a date; 0 (a value) always fits. The native program first evaluates
+        /// the attributes, so the value checked, and then shown, is that of the expression as
+        /// it stands.
         /// </summary>
         public bool CheckDisplayType(IPM_DAListItem DALI, byte PresentAs)
         {
+            OnSynchroniseAttributes(new EventArgsOnSynchroniseAttributes());
             switch (PresentAs)
             {
                 case 0: return false;
                 case 1: return CheckBasicText(DALI.m_Expression) != 0;
-                case 2: return DALI.m_Enumeration.Length == 0 || CheckBasicEnumerator(DALI.m_StampValue) != 0;
+                case 2: return CheckBasicEnumerator(DALI.m_StampValue) != 0;
                 case 3:
                 case 4: return !CheckBasicDate(DALI.m_Expression);
             }

@@ -81,8 +81,10 @@ namespace HostStandIn
                 if (LoadElement(item == "" ? "delay" : item) == null) return 1;
                 LoadGraphics("attribute");
                 m_Host.m_DAList.SelectDALI("Length");
+                int edited = m_Host.m_DAList.m_List.IndexOf(m_Host.m_DAList.FindSelectedDALI());
                 m_Host.ShowDAEditorDialog();
                 TakeBack();
+                PrintSettings(edited);
                 return 0;
             }
             Form form = Open(dialog, item);
@@ -248,7 +250,11 @@ namespace HostStandIn
                 m_Host.WriteGraphicsData();
                 File.WriteAllBytes(m_GraphicsFile, m_ReturnedGraphics);
                 m_Out.WriteLine("drawing settings came back:");
-                foreach (var field in typeof(IPM_GrEdit).GetFields()) m_Out.WriteLine(field.Name + " = " + field.GetValue(m_Host.m_GrEdit));
+                foreach (var field in typeof(IPM_GrEdit).GetFields())
+                {
+                    var shown = field.GetValue(m_Host.m_GrEdit) as IPM_DAListItem;
+                    m_Out.WriteLine(field.Name + " = " + (shown != null ? shown.m_Name + ", display code " + shown.m_DisplayCode : field.GetValue(m_Host.m_GrEdit)));
+                }
             }
             if (m_KeptFile != null && m_KeptFile.EndsWith("config.bin", StringComparison.Ordinal))
             {
@@ -290,6 +296,18 @@ namespace HostStandIn
             }
         }
 
+        /// <summary>How the attribute at that place in the element is presented, set and recorded, as it came back.</summary>
+        private void PrintSettings(int index)
+        {
+            var block = new IPM_BlockInfo();
+            block.ArchiveRead(new Archive(new MemoryStream(m_ReturnedBlock)), new HostForDialog());
+            IPM_DAListItem a = block.m_DAList.m_List[index];
+            m_Out.WriteLine("attribute " + a.m_Name + ": description \"" + a.m_Description + "\", value " + a.m_CurrentValue + ", presented as " + a.m_PresentAs
+                + ", choices \"" + a.m_Enumeration + "\", set at start " + a.m_SetAtStart + ", at finish " + a.m_SetAtFinish + ", on token entry " + a.m_SetOnTokInput
+                + ", on token exit " + a.m_SetOnTokOutput + ", with upstream " + a.m_SetOnUpstreamSet + ", when used " + a.m_SetWhenUsed + ", on all events " + a.m_SetOnAllEvents
+                + ", continuous " + a.m_IsContinuous + ", recorded " + a.m_IsSave + ", time stamp " + a.m_SaveTimeStamp + ", stamps \"" + string.Join(":", a.m_StampName) + "\"");
+        }
+
         private void PrintMessages(string when, IPM_MessageList list)
         {
             foreach (IPM_Message message in list.m_List.Where(m => m.m_IsDeleted == 0))
@@ -300,7 +318,8 @@ namespace HostStandIn
 
         /// <summary>
         /// The native program's evaluation, as far as a stand-in goes: a number or a text is its
-        /// own value, plain arithmetic is worked out, anything else keeps the value it had.
+        /// own value, plain arithmetic is worked out, a date is its seconds since 1970 (the stamp
+        /// value, as a number's is the number), anything else keeps the value it had.
         /// </summary>
         private void Evaluate()
         {
@@ -312,9 +331,20 @@ namespace HostStandIn
                     dali.m_CurrentValue = expression.Trim('"');
                     continue;
                 }
+                if (m_Host.CheckBasicDate(expression))
+                {
+                    // date(y,m,d) + time_span(days,h,m,s), as IPM_BlockInfo.GetDateExpression writes it.
+                    int[] n = System.Text.RegularExpressions.Regex.Matches(expression, @"\d+").Cast<System.Text.RegularExpressions.Match>().Select(m => int.Parse(m.Value)).Concat(new int[4]).ToArray();
+                    DateTime date = new DateTime(n[0], n[1], n[2]).Add(new TimeSpan(n[3], n[4], n[5], n[6]));
+                    dali.m_StampValue = (date - IPM_Time.Base).TotalSeconds;
+                    dali.m_CurrentValue = date.ToString("yyyy-MM-dd HH:mm:ss");
+                    continue;
+                }
                 try
                 {
-                    dali.m_CurrentValue = Convert.ToString(new DataTable().Compute(expression, ""), System.Globalization.CultureInfo.InvariantCulture);
+                    object value = new DataTable().Compute(expression, "");
+                    dali.m_CurrentValue = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    dali.m_StampValue = Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
