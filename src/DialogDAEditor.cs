@@ -94,6 +94,12 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private bool m_moving;
         /// <summary>
+        /// True from a ResizeBegin raised while a mouse button is held (the user dragging the
+        /// form) to its ResizeEnd. Mono also raises the pair, with no button held, when the form
+        /// grows under the pointer as the user types; those are ignored.
+        /// </summary>
+        private bool m_UserResizing;
+        /// <summary>
         /// True while ReDraw fills controls. Every control event handler returns at once when it is
         /// set, so values loaded into controls are not written back to the item or host.
         /// </summary>
@@ -1083,6 +1089,8 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void DialogDAEditor_ResizeBegin(object sender, EventArgs e)
         {
+            this.m_UserResizing = Control.MouseButtons != MouseButtons.None;
+            if (!this.m_UserResizing) return;
             this.SaveWhatYouSee();
         }
 
@@ -1092,6 +1100,8 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void DialogDAEditor_ResizeEnd(object sender, EventArgs e)
         {
+            if (!this.m_UserResizing) return;
+            this.m_UserResizing = false;
             this.m_ControlExpressionDisplay.m_MinWidth = base.Width;
             this.ReDraw();
         }

@@ -43,7 +43,7 @@ namespace WindowsFormsControlLibrary1.Tests
 
         private static void Raise(Control control, string handler, EventArgs e)
         {
-            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+            control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
         /// <summary>Ctrl+Return in the attribute's expression box, which confirms it.</summary>
@@ -122,6 +122,21 @@ namespace WindowsFormsControlLibrary1.Tests
             Assert.True(editor.Visible);
             Assert.Contains("message [2] Error- unmatched brackets or quotes in :(Length+1\n", Output);
             Assert.Equal("10", m_Host.m_DAList.FindSelectedDALI().m_Expression);
+            editor.Close();
+        }
+
+        [Fact]
+        public void TypingGoesOnWhenTheFormIsResizedWithNoButtonHeld()
+        {
+            // Mono raises ResizeBegin and ResizeEnd when the editor grows under the pointer.
+            DialogDAEditor editor = OpenAttributeEditor("10", 0);
+            TextBox box = editor.m_ControlExpressionDisplay.textBoxExpression;
+            box.Text = "date(2027";
+            box.Select(9, 0);
+            Raise(editor, "OnResizeBegin", EventArgs.Empty);
+            Raise(editor, "OnResizeEnd", EventArgs.Empty);
+
+            Assert.Equal(new object[] { "date(2027", 9, 0 }, new object[] { box.Text, box.SelectionStart, box.SelectionLength });
             editor.Close();
         }
 
