@@ -73,7 +73,7 @@ namespace WindowsFormsControlLibrary1.Tests
             nextRun.LoadElement("delay");
             nextRun.LoadGraphics("attribute");
             IPM_DAListItem length = nextRun.m_Host.m_DAList.m_List.Find(d => d.m_Name == "Length");
-            Assert.Equal(new object[] { "in metres", (byte)1, (byte)0, (byte)1 }, new object[] { length.m_Description, length.m_SetAtStart, length.m_SetOnAllEvents, length.m_IsSave });
+            Assert.Equal(new object[] { "in metres", (byte)1, (byte)1 }, new object[] { length.m_Description, length.m_SetAtStart, length.m_IsSave });
             Assert.Equal(1 | 2 | 4, nextRun.m_Host.m_GrEdit.m_SelectedDAListItem.m_DisplayCode);
         }
 
