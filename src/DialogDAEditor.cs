@@ -94,6 +94,12 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private bool m_moving;
         /// <summary>
+        /// True from a ResizeBegin raised while a mouse button is held (the user dragging the
+        /// form) to its ResizeEnd. Mono also raises the pair, with no button held, when the form
+        /// grows under the pointer as the user types; those are ignored.
+        /// </summary>
+        private bool m_UserResizing;
+        /// <summary>
         /// True while ReDraw fills controls. Every control event handler returns at once when it is
         /// set, so values loaded into controls are not written back to the item or host.
         /// </summary>
@@ -501,6 +507,8 @@ namespace WindowsFormsControlLibrary1
             FontDialog fontDialog = new FontDialog();
             // A minimum of 2 keeps the dialog from offering sizes below 2.
             fontDialog.MinSize = 2;
+            // Mono's dialog, given a minimum alone, lists no sizes and throws when the font is set.
+            fontDialog.MaxSize = 1638;
             fontDialog.Font = font;
             if (fontDialog.ShowDialog() == DialogResult.OK)
             {
@@ -1081,6 +1089,8 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void DialogDAEditor_ResizeBegin(object sender, EventArgs e)
         {
+            this.m_UserResizing = Control.MouseButtons != MouseButtons.None;
+            if (!this.m_UserResizing) return;
             this.SaveWhatYouSee();
         }
 
@@ -1090,6 +1100,8 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void DialogDAEditor_ResizeEnd(object sender, EventArgs e)
         {
+            if (!this.m_UserResizing) return;
+            this.m_UserResizing = false;
             this.m_ControlExpressionDisplay.m_MinWidth = base.Width;
             this.ReDraw();
         }
@@ -1823,6 +1835,7 @@ namespace WindowsFormsControlLibrary1
             }
             if (this.m_ControlExpressionDisplay.SaveWhatYouSee() != 0)
             {
+                this.m_IsSaving = false;
                 return 1;
             }
             if (this.m_ControlSaveGraph != null)
@@ -2081,7 +2094,8 @@ namespace WindowsFormsControlLibrary1
                         {
                             val = this.panelSaveGraph.Width;
                         }
-                        this.panelSaveGraph.Left = 0;
+                        // Beside its title, as ReSize places it; at 0 the title panel covers it.
+                        this.panelSaveGraph.Left = this.LeftMargin;
                         this.m_ControlSaveGraph.ReDraw();
                         this.panelSaveGraph.Height = this.m_ControlSaveGraph.Bottom + ((int) (10f * this.m_Host.m_DpiRatio));
                         this.panelDRTitle.Show();

@@ -91,15 +91,16 @@ namespace HostStandIn
         }
 
         /// <summary>
-        /// The stamp (seconds since 1970) of a date written as date(y,m,d) + time_span(d,h,m,s),
+        /// The stamp (seconds since 1970) of a date written as date(y,m,d), with or without
+        /// + time_span(d,h,m,s),
         /// which the native program keeps with a date attribute; anything else leaves it as it is.
         /// </summary>
         internal static void DateStamp(string expression, ref double stamp)
         {
-            Match m = Regex.Match(expression, @"^\s*date\((\d+,\d+,\d+)\)\s*\+\s*time_span\((\d+),(\d+),(\d+),(\d+)\)\s*$");
+            Match m = Regex.Match(expression, @"^\s*date\((\d+,\d+,\d+)\)(\s*\+\s*time_span\((\d+),(\d+),(\d+),(\d+)\))?\s*$");
             DateTime day;
             if (!m.Success || !DateTime.TryParseExact(m.Groups[1].Value, "yyyy,M,d", CultureInfo.InvariantCulture, DateTimeStyles.None, out day)) return;
-            double[] span = Enumerable.Range(2, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
+            double[] span = Enumerable.Range(3, 4).Select(i => m.Groups[i].Success ? double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture) : 0).ToArray();
             stamp = (day - IPM_Time.Base).TotalSeconds + ((span[0] * 24 + span[1]) * 60 + span[2]) * 60 + span[3];
         }
 
