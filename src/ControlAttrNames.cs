@@ -63,9 +63,9 @@ namespace WindowsFormsControlLibrary1
 
 		/// <summary>
 		/// Mode 0, 2, 3 and 5 show parent, token, system and user attributes, while mode 1 shows
-		/// assignments, system and user attributes. Messages appear in modes 0, 1 and 5, and data
-		/// ports only in mode 2. Any other mode fills nothing, so every box is hidden and the panel
-		/// shrinks to its margins.
+		/// assignments, system and user attributes, and mode 4 (the reverter) only the user
+		/// attributes. Messages appear in modes 0, 1 and 5, and data ports only in mode 2. Any other
+		/// mode fills nothing, so every box is hidden and the panel shrinks to its margins.
 		/// </summary>
 		public void ReDraw()
 		{
@@ -92,7 +92,7 @@ namespace WindowsFormsControlLibrary1
 			IPM_DAListItem daiToString;
 
 
-			// empty out the list boxes
+			// empty out the list boxes and the lists behind them
 
 			this.listBoxAncAttr.Items.Clear();
 			this.listBoxSysVarNames.Items.Clear();
@@ -101,6 +101,13 @@ namespace WindowsFormsControlLibrary1
 			this.listBoxUserAttr.Items.Clear();
 			this.listBoxAssigments.Items.Clear();
 			this.listBoxMessages.Items.Clear();
+			AncList.Clear();
+			ThisBlockUserList.Clear();
+			SysAttributesList.Clear();
+			TokAttributesList.Clear();
+			PortAttributesList.Clear();
+			AssList.Clear();
+			MsgList.Clear();
 
 			// hiearchical blocks have defined attributes that can be used to set the attributes of their subblocks
 			switch (m_Mode)
@@ -288,6 +295,7 @@ namespace WindowsFormsControlLibrary1
 				case 1:
 				case 2:
 				case 3:
+				case 4:
 				case 5:
 					for (Int32 ancIndex = 0; ancIndex < m_Host.m_DAList.m_List.Count(); ancIndex++)
 					{
@@ -680,7 +688,7 @@ namespace WindowsFormsControlLibrary1
 				this.AutoScroll = true;
 				this.Height = m_MaxHeight;
 			}
-			m_IsReDrawing = true;
+			m_IsReDrawing = false;
 		}
 
 		/// <summary>

@@ -437,13 +437,13 @@ namespace WindowsFormsControlLibrary1
 
 
         /// <summary>
-        /// The message dialog is created on first use and then reused by both message buttons, so
-        /// it keeps the mode and list it was built with. After it closes, its list is copied into
-        /// the host's post-token message list.
+        /// The message dialog is created on first use and reused while the same message button is
+        /// clicked again; the other button makes a new one with its own mode and list. After it
+        /// closes, its list is copied into the host's post-token message list.
         /// </summary>
         private void buttonATMessages_Click (object sender, EventArgs e) {
             this.Hide();
-            if (m_DlgMessage == null) {
+            if (m_DlgMessage == null || m_DlgMessage.m_Mode != 1) {
                 m_DlgMessage = new DialogMessage(m_Host, 1, m_Host.m_PostTokenMessageList);
                 m_Host.m_DialogMessage = m_DlgMessage;
             }
@@ -462,7 +462,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void buttonBTMessages_Click (object sender, EventArgs e) {
             this.Hide();
-            if (m_DlgMessage == null) {
+            if (m_DlgMessage == null || m_DlgMessage.m_Mode != 0) {
                 m_DlgMessage = new DialogMessage(m_Host, 0, m_Host.m_PreTokenMessageList);
                 m_Host.m_DialogMessage = m_DlgMessage;
             }

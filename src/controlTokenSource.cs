@@ -461,9 +461,9 @@ namespace WindowsFormsControlLibrary1
             m_BlockControl.m_DlgBlockEditor.Hide();
             if (m_BlockControl.m_DlgBlockEditor.m_DlgMessage == null)
             {
-                // The message dialog is created once, seeded with the host's pre-token message
+                // The message dialog is created once, seeded with the host's post-token message
                 // list, and kept on the block editor and the host for reuse.
-                m_BlockControl.m_DlgBlockEditor.m_DlgMessage = new DialogMessage(m_Host, 0, m_Host.m_PreTokenMessageList);
+                m_BlockControl.m_DlgBlockEditor.m_DlgMessage = new DialogMessage(m_Host, 1, m_Host.m_PostTokenMessageList);
                 m_Host.m_DialogMessage = m_BlockControl.m_DlgBlockEditor.m_DlgMessage;
 
             }
