@@ -23,20 +23,6 @@ namespace WindowsFormsControlLibrary1.Tests
 
         private string Printed { get { return m_Output.ToString().Replace("\r", ""); } }
 
-        /// <summary>Drives the first visible form of that type once the modal loop showing it runs.</summary>
-        private static void WhenShown<T>(Action<T> drive) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                drive(form);
-            };
-            timer.Start();
-        }
-
         private static void Click(Control parent, string name)
         {
             Find<Button>(parent, b => b.Name == name).PerformClick();

@@ -61,28 +61,14 @@ namespace WindowsFormsControlLibrary1.Tests
             display.dateTimePickerTime.Value = time;
         }
 
-        /// <summary>Acts on the next modal form that passes the test, from a timer, as the user would.</summary>
-        private static void WhenOpen(Func<Form, bool> test, Action<Form> act)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(test);
-                if (form == null) return;
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
-        }
-
         /// <summary>Answers the next file dialog with the path.</summary>
         private static void ChooseFile(string path)
         {
-            WhenOpen(f => f.GetType().Name == "DialogForm", dialog =>
+            WhenShown<Form>(dialog =>
             {
                 dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Click(dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open"));
-            });
+            }, f => f.GetType().Name == "DialogForm");
         }
 
         [Fact]
@@ -95,7 +81,7 @@ namespace WindowsFormsControlLibrary1.Tests
             calendars.m_CalendarListThisControl.listBoxItems.SelectedItem = "Weekdays";
             Click(calendars.buttonCalendarDelete);
             calendars.m_CalendarListThisControl.listBoxItems.SelectedItem = "Night";
-            WhenOpen(f => f is DialogBlockEditor && ((DialogBlockEditor)f).m_BaseType == 80, f => f.Close());
+            WhenShown<DialogBlockEditor>(f => f.Close(), f => f.m_BaseType == 80);
             Click(calendars.buttonCalendarEditor);
             string printed = TakeBack();
             editor.Close();
@@ -251,7 +237,7 @@ namespace WindowsFormsControlLibrary1.Tests
             calendar.Checked = true;
             Assert.Equal("date(2027,1,4) + time_span(0,8,0,0)", m_Native.m_Host.FindSystemDALI(120).m_Expression);
             generic.Checked = true;
-            WhenOpen(f => f is DialogDAEditor, f =>
+            WhenShown<DialogDAEditor>(f =>
             {
                 var attributeEditor = (DialogDAEditor)f;
                 attributeEditor.m_ControlExpressionDisplay.textBoxExpression.Text = "3600";

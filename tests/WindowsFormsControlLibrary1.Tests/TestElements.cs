@@ -45,6 +45,20 @@ namespace WindowsFormsControlLibrary1.Tests
             return null;
         }
 
+        /// <summary>Acts once on the first visible form of that type (that passes the test) as soon as a modal loop shows it.</summary>
+        internal static void WhenShown<TForm>(Action<TForm> act, Func<TForm, bool> test = null) where TForm : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible && (test == null || test(f)));
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
         /// <summary>A fresh folder for the host stand-in to keep its elements in.</summary>
         internal static string NewStore()
         {
