@@ -70,6 +70,9 @@ namespace WindowsFormsControlLibrary1
             this.StartPosition = FormStartPosition.Manual;  
 
             ButtonOK.FlatAppearance.BorderSize = 0;
+            // F1 starts the help, which has no button of its own.
+            KeyPreview = true;
+            KeyDown += (sender, e) => { if (e.KeyCode == Keys.F1) buttonShowHelp_Click(sender, e); };
         }
 
         /// <summary>

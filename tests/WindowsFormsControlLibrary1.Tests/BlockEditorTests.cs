@@ -340,7 +340,7 @@ namespace WindowsFormsControlLibrary1.Tests
         }
     
         [Fact]
-        public void ActionButtonsOpenTheirDialogsInTheirModes()
+        public void ActionButtonsOpenTheirDialogsInTheirModesAndF1StartsHelp()
         {
             Start("delay");
             var opened = new List<string>();
@@ -354,8 +354,11 @@ namespace WindowsFormsControlLibrary1.Tests
                 }
             }
 
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_Editor, new object[] { new KeyEventArgs(Keys.F1) });
+
             Assert.Equal(new[] { "assignments 0", "assignments 1", "assignments 2", "assignments 3", "messages 1 post-token" }, opened);
             Assert.True(m_Editor.Visible);
+            Assert.Contains("StartHelp https://docs.example/emporium/manuals/block-editor/\n", PressOK());
         }
     }
 }
