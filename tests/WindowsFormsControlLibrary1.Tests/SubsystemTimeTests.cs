@@ -64,6 +64,8 @@ namespace WindowsFormsControlLibrary1.Tests
         /// <summary>Answers the next file dialog with the path.</summary>
         private static void ChooseFile(string path)
         {
+            // Mono's file dialog opens on ~/Desktop and stops with a message box where it is missing.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Desktop"));
             WhenShown<Form>(dialog =>
             {
                 dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
