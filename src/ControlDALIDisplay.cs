@@ -1596,14 +1596,15 @@ namespace WindowsFormsControlLibrary1
             }
 
             textBoxName.Text = s;
-            m_DALI.m_Name = s;
 
-            // The host's selected list item also gets the new name.
-            if (m_Host.m_GrEdit.m_SelectedDAListItem != null)
+            // The drawing record's attribute also gets the new name when it is this attribute.
+            if (m_Host.m_GrEdit.m_SelectedDAListItem != null && m_Host.m_GrEdit.m_SelectedDAListItem.m_Name == m_DALI.m_Name
+                && m_Host.m_GrEdit.m_SelectedDAListItem.m_indexL1 == m_DALI.m_indexL1 && m_Host.m_GrEdit.m_SelectedDAListItem.m_ParentLevel == m_DALI.m_ParentLevel)
             {
                 m_Host.m_GrEdit.m_SelectedDAListItem.m_Name = s;
 
             }
+            m_DALI.m_Name = s;
             return 0;
         }
 

@@ -51,7 +51,7 @@ namespace HostStandIn
             m_Host.HelpRequested += url => m_Out.WriteLine("StartHelp " + url);
             m_Host.MessageShown += (text, severity) => m_Out.WriteLine("message [" + severity + "] " + text);
             m_Host.RedrawRequested += () => m_Out.WriteLine("redraw all");
-            m_Host.SynchroniseAttributes += (sender, e) => Evaluate();
+            m_Host.SynchroniseAttributes += (sender, e) => Evaluate(m_Host.m_DAList);
             m_Host.NativeRoutine = (sender, e) => m_Out.WriteLine("native routine " + e.m_Code);
             m_Host.EditingDone += () =>
             {
@@ -241,6 +241,7 @@ namespace HostStandIn
             m_KeptFile = Path.Combine(m_Store, "element-" + kind[0] + "-" + kind[1] + (name == null ? "" : "-" + name) + ".bin");
             byte[] data = File.Exists(m_KeptFile) ? File.ReadAllBytes(m_KeptFile) : Samples.Element(m_Host, kind[0], kind[1]);
             m_Host.ReadBlockData(new Archive(new MemoryStream(data)));
+            Evaluate(m_Host.m_DAList);
             m_Host.m_StdExpressions.ArchiveRead(new Archive(new MemoryStream(Samples.StandardExpressions(m_Host))), m_Host);
             return kind;
         }
@@ -259,13 +260,10 @@ namespace HostStandIn
                 return false;
             }
             m_GraphicsFile = Path.Combine(m_Store, "graphics-" + name + ".bin");
-            if (File.Exists(m_GraphicsFile))
-            {
-                m_Host.m_GrEdit.ArchiveRead(new Archive(new MemoryStream(File.ReadAllBytes(m_GraphicsFile))), m_Host);
-                return true;
-            }
-            m_Host.m_GrEdit = new IPM_GrEdit { m_ObjType = (int)Enum.Parse(typeof(CGraphicBase.ObjTypes), name), m_TextString = "Label", lfHeight = 20, m_DefaultColourB = 128 };
-            m_Host.m_GrEdit.m_SelectedDAListItem = m_Host.m_DAList.m_List.FirstOrDefault(d => d.m_Name == "Length");
+            byte[] data = File.Exists(m_GraphicsFile) ? File.ReadAllBytes(m_GraphicsFile) : Samples.Graphics(m_Host, (int)Enum.Parse(typeof(CGraphicBase.ObjTypes), name));
+            m_Host.m_GrEdit.ArchiveRead(new Archive(new MemoryStream(data)), m_Host);
+            // Handed over with no setting marked changed.
+            foreach (var field in typeof(IPM_GrEdit).GetFields().Where(f => f.Name.EndsWith("Changed", StringComparison.Ordinal))) field.SetValue(m_Host.m_GrEdit, 0);
             return true;
         }
 
@@ -299,9 +297,16 @@ namespace HostStandIn
             }
             if (m_KeptFile == null) return;
             if (!m_EditingDone) m_Host.WriteBlockData();
-            File.WriteAllBytes(m_KeptFile, m_ReturnedBlock);
             var block = new IPM_BlockInfo();
             block.ArchiveRead(new Archive(new MemoryStream(m_ReturnedBlock)), new HostForDialog());
+            // Kept as the native program keeps it: evaluated, and without the attributes deleted.
+            Evaluate(block.m_DAList);
+            IPM_DAListItem selected = block.m_DAList.FindSelectedDALI();
+            block.m_DAList.m_List.RemoveAll(d => d.m_IsDeleted != 0);
+            block.m_DAList.m_Selected = block.m_DAList.m_List.IndexOf(selected);
+            var kept = new MemoryStream();
+            block.ArchiveWrite(new Archive(kept));
+            File.WriteAllBytes(m_KeptFile, kept.ToArray());
             m_Out.WriteLine("element " + block.m_BaseType + "/" + block.m_ObjType + " came back:");
             foreach (IPM_DAListItem dali in block.m_DAList.m_List.Where(d => d.m_IsDeleted == 0))
             {
@@ -355,9 +360,9 @@ namespace HostStandIn
         /// own value, plain arithmetic is worked out, a date is its seconds since 1970 (the stamp
         /// value, as a number's is the number), anything else keeps the value it had.
         /// </summary>
-        private void Evaluate()
+        private void Evaluate(IPM_DAList list)
         {
-            foreach (IPM_DAListItem dali in m_Host.m_DAList.m_List)
+            foreach (IPM_DAListItem dali in list.m_List)
             {
                 string expression = dali.m_Expression.Trim();
                 if (m_Host.CheckBasicText(expression) == 0)

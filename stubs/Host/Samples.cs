@@ -122,6 +122,8 @@ namespace HostStandIn
             block.m_DAList.FindSystemDALI(1).m_Expression = "\"" + char.ToUpper(kindName[0]) + kindName.Substring(1) + "1\"";
             block.m_DAList.FindSystemDALI(1).m_CurrentValue = block.m_DAList.FindSystemDALI(1).m_Expression.Trim('"');
             block.m_DAList.FindSystemDALI(1).m_PresentAs = 1;
+            // The state was recorded in a solve, whose data is kept.
+            block.m_DAList.FindSystemDALI(3).m_IsSave = block.m_DAList.FindSystemDALI(3).m_SavedData = 1;
             block.m_DAList.m_List.Add(Attribute(host, 1, 0, "Length", "10"));
             block.m_POList = new IPM_POList();
             block.m_POList.m_List.AddRange(new[]
@@ -163,6 +165,19 @@ namespace HostStandIn
             }
             var stream = new MemoryStream();
             block.ArchiveWrite(new Archive(stream));
+            return stream.ToArray();
+        }
+
+        /// <summary>
+        /// The drawing settings of a canvas item of that kind (a CGraphicBase.ObjTypes value)
+        /// showing the element's attribute Length, as IPM_GrEdit.ArchiveRead reads them.
+        /// </summary>
+        internal static byte[] Graphics(HostForDialog host, int objType)
+        {
+            var graphics = new IPM_GrEdit { m_ObjType = objType, m_TextString = "Label", lfHeight = 20, m_DefaultColourB = 128 };
+            graphics.m_SelectedDAListItem = host.m_DAList.m_List.FirstOrDefault(d => d.m_Name == "Length");
+            var stream = new MemoryStream();
+            graphics.ArchiveWrite(new Archive(stream));
             return stream.ToArray();
         }
 

@@ -254,19 +254,25 @@ namespace WindowsFormsControlLibrary1.Tests
             Find<ControlNewDALI>(user).CreateNew(1);
             user.ReDraw();
             Assert.Contains("Width", string.Join(",", user.listBoxUser.Items.Cast<object>()));
-            user.listBoxUser.SelectedIndex = user.listBoxUser.FindString("Length");
+            user.listBoxUser.SelectedIndex = user.listBoxUser.FindString("Width");
             var edited = new List<string>();
-            using (CloseWhenOpen<DialogDAEditor>(d => edited.Add(d.m_Mode + " " + Host.m_DAList.FindSelectedDALI().m_Name)))
+            using (CloseWhenOpen<DialogDAEditor>(d =>
+            {
+                edited.Add(d.m_Mode + " " + Host.m_DAList.FindSelectedDALI().m_Name);
+                d.m_ControlExpressionDisplay.textBoxExpression.Text = "Length/2";
+                d.SaveWhatYouSee();
+            }))
             {
                 Click(user.buttonEdit);
             }
-            Assert.Equal(new[] { "2 Length" }, edited);
+            Assert.Equal(new[] { "2 Width" }, edited);
+            user.listBoxUser.SelectedIndex = user.listBoxUser.FindString("Length");
             Click(user.buttonUserDataDelete);
 
             string back = PressOK();
 
             Assert.Contains("message [2] Error- this name already exists in the system :Width\n", back);
-            Assert.Contains("attribute Width = 0\n", back);
+            Assert.Contains("attribute Width = Length/2\n", back);
             Assert.DoesNotContain("attribute Length =", back);
         }
 
