@@ -409,9 +409,10 @@ namespace WindowsFormsControlLibrary1
 
 
 
-			// fonthgt is the font's line spacing in pixels. fontwid turns the point size into
-			// pixels per em, so 8.25 points at 96 DPI gives 8.25 × 96 / 72 = 11.
-			fonthgt = this.listBoxUserAttr.Font.GetHeight();
+			// fonthgt is the height of a list row in pixels (Mono draws the rows at the boxes'
+			// ItemHeight, not at the font's line spacing). fontwid turns the point size into pixels
+			// per em, so 8.25 points at 96 DPI gives 8.25 × 96 / 72 = 11.
+			fonthgt = this.listBoxUserAttr.ItemHeight;
 			fontwid = (this.listBoxUserAttr.Font.Size * (float)m_Host.m_DpiX) / 72.0f;
 
 			Int32 intendedHeight = 0;
@@ -672,9 +673,10 @@ namespace WindowsFormsControlLibrary1
 			// The panel ends 5 scaled pixels below the last box.
 			this.Height = ycurPosition + (Int32)(m_Host.m_DpiRatio * 5);
 
-			// The width allows 0.6 em per character of the longest name: 30 characters at fontwid
-			// 11 and ratio 1.0 give 30 × 11 × 0.6 + 5 = 203 pixels.
-			this.Width = (Int32)(extraLabelSpace * fontwid * 0.6 + m_Host.m_DpiRatio * 5);
+			// The width allows 0.6 em per character of the longest name, and 20 scaled pixels for
+			// the boxes' margins in the panel and their borders: 30 characters at fontwid 11 and
+			// ratio 1.0 give 30 × 11 × 0.6 + 20 = 218 pixels.
+			this.Width = (Int32)(extraLabelSpace * fontwid * 0.6 + m_Host.m_DpiRatio * 20);
 			// When either size exceeds the screen limits taken in the constructor, it is clamped
 			// to them and AutoScroll is turned on so the cut-off part can still be reached.
 			if (this.Width > m_MaxWidth)

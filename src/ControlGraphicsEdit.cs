@@ -402,8 +402,8 @@ namespace WindowsFormsControlLibrary1
 
         /// <summary>
         /// The getter packs the flags with precision in the high four bits. For example, precision
-        /// 2 with name and timing set gives 32 + 1 + 8 = 41. The setter reads only bit 8 and
-        /// mirrors it into m_DisplayTiming and the timing check box.
+        /// 2 with name and timing set gives 32 + 1 + 8 = 41. The setter unpacks the same fields and
+        /// mirrors bit 8 into the timing check box.
         /// </summary>
         public byte m_DisplayCode
         {
@@ -419,6 +419,10 @@ namespace WindowsFormsControlLibrary1
             }
             set
             {
+                m_Precision = (byte)(value / 16);
+                m_DisplayName = (value & 0x01) == 0x01;
+                m_DisplayExpression = (value & 0x02) == 0x02;
+                m_DisplayValue = (value & 0x04) == 0x04;
                 if ((value & 0x08) == 0x08)
                 {
                     checkBoxDisplayTimingEdit.CheckState = CheckState.Checked;

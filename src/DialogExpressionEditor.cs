@@ -243,6 +243,7 @@ namespace WindowsFormsControlLibrary1
                 textBoxExpression.Text = textBoxExpression.Text.Insert(textBoxExpression.SelectionStart, Str);
             }
             textBoxExpression.SelectionStart = prev + Str.Length;
+            textBoxExpression.SelectionLength = 0; // Mono keeps a slot's selection through the Text assignments
             textBoxExpression.ScrollToCaret();
             m_DALI.m_Expression = textBoxExpression.Text;
         }

@@ -2,8 +2,9 @@
  * Adds a timed message to the current element for the attribute display dialog (m_ParentDlg,
  * beside which it opens): the user picks when the message is sent (at solve start, on token
  * entry, on token exit or at solve finish) and defines it in a CtrlMessage. A message sent on
- * token exit goes into the post-token list, any other into the pre-token list. Once created it
- * gets exactly the chosen timing flag and becomes the selected message, and the dialog closes;
+ * token exit goes into the post-token list, any other into the pre-token list. Once created, and
+ * unless an expression in it is obviously bad, it gets exactly the chosen timing flag and becomes
+ * the selected message, and the dialog closes;
  * the parent then hands the element to the native program and lists the new message.
  */
 using System.Drawing;
@@ -61,11 +62,20 @@ namespace WindowsFormsControlLibrary1
             m_CtrlMessage.m_MessList = radioButtonOnTokOutput.Checked ? m_Host.m_PostTokenMessageList : m_Host.m_PreTokenMessageList;
         }
 
-        /// <summary>The CtrlMessage created a message: it gets the chosen timing and is selected.</summary>
+        /// <summary>
+        /// The CtrlMessage created a message: it gets the chosen timing and is selected. One with an
+        /// obviously bad expression is refused, with the host's message, as DialogMessage refuses it,
+        /// and taken out of the list again, so the dialog stays open to define it anew.
+        /// </summary>
         private void OnReturn()
         {
             IPM_Message message = m_CtrlMessage.m_SelectedMessage;
             if (message == null) return;
+            if (message.m_Attributes.Exists(a => m_Host.IsObviousBadExpressionSyntax(a.m_Expression)))
+            {
+                m_CtrlMessage.m_MessList.m_List.Remove(message);
+                return;
+            }
             message.m_SetAtStart = (byte)(radioButtonAtStart.Checked ? 1 : 0);
             message.m_SetOnTokInput = (byte)(radioButtonOnTokInput.Checked ? 1 : 0);
             message.m_SetOnTokOutput = (byte)(radioButtonOnTokOutput.Checked ? 1 : 0);

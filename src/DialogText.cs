@@ -193,6 +193,8 @@ namespace WindowsFormsControlLibrary1
 				m_Host.m_GrEdit.m_DefaultColourChanged = 1;
                 m_Host.WriteGraphicsData();
                 m_Host.RunNativeCmd(19);
+				// The typed text is saved first, as for the font, since Redraw refills the box.
+				m_Host.m_GrEdit.m_TextString = textBoxExpression.Text;
 				Redraw();
 			}
 		}

@@ -184,6 +184,10 @@ namespace WindowsFormsControlLibrary1.Tests
             Assert.Equal(new object[] { "a+#+log(#)", 10, "a+#+log(#)" }, new object[] { box.Text, box.SelectionStart, dali.m_Expression });
             editor.PositionFirstEditPoint();
             Assert.Equal(new object[] { 2, 1 }, new object[] { box.SelectionStart, box.SelectionLength });
+            // What fills the slot leaves no selection, so the next insert takes nothing away.
+            editor.InsertExpressionText("7");
+            editor.InsertExpressionText("+");
+            Assert.Equal("a+7++log(#)", box.Text);
             editor.Close();
         }
 
@@ -193,6 +197,9 @@ namespace WindowsFormsControlLibrary1.Tests
             Form dialog = m_Native.Open("text", "");
             dialog.Show();
             ((DialogText)dialog).textBoxExpression.Text = "Gate A  \r\n";
+            // A colour picked (the picker is modal) keeps what was typed.
+            WhenShown<Form>(f => Find<Button>(f, b => b.Text == "OK").PerformClick(), f => f != dialog && Find<Button>(f, b => b.Text == "OK") != null);
+            Find<Button>(dialog, b => b.Name == "ButtonSelectPenEdit").PerformClick();
             Find<Button>(dialog, b => b.Name == "ButtonOK").PerformClick();
             m_Native.TakeBack();
 
@@ -242,6 +249,15 @@ namespace WindowsFormsControlLibrary1.Tests
             Assert.False(form.Visible);
             Assert.Contains("native command 19\n", Output);
             Assert.Contains("DefaultThickness = 2\nm_DefaultThicknessChanged = 1\nm_IsFilled = 1\nm_IsFilledChanged = 1\nm_CornerRadius = 0\nm_CornerRadiusChanged = 0\n", Output);
+
+            // Timing ticked on a display of name and expression (code 3) adds 8 to them.
+            form = m_Native.Open("graphics", "attributevalue");
+            form.Show();
+            settings = Find<ControlGraphicsEdit>(form);
+            settings.checkBoxDisplayTimingEdit.Checked = true;
+            settings.ButtonRedoEdit.PerformClick();
+            m_Native.TakeBack();
+            Assert.Contains("m_SelectedDAListItem = Length, display code 11\n", Output);
         }
     }
 }

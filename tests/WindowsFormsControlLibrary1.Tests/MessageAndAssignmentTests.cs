@@ -220,13 +220,16 @@ namespace WindowsFormsControlLibrary1.Tests
             display.Show();
             WhenShown<DialogMessageTiming>(t => { t.radioButtonAtFinish.Checked = true; Define(t.m_CtrlMessage, "GateOpen", null); });
             Click(display, "buttonAddMessage");
-            WhenShown<DialogMessageTiming>(t => { t.radioButtonOnTokOutput.Checked = true; Define(t.m_CtrlMessage, "GateClose", null); });
+            // A condition with an open bracket is refused, as in the message dialog, and not kept.
+            WhenShown<DialogMessageTiming>(t => { t.radioButtonOnTokOutput.Checked = true; Define(t.m_CtrlMessage, "GateClose", "(Length>5"); Define(t.m_CtrlMessage, "GateClose", "Length>5"); });
             Click(display, "buttonAddMessage");
             Pick(Find<ControlAttrNames>(display), "listBoxMessages", 1);
             m_Native.TakeBack();
 
             Assert.Contains("native command 18\nnative routine 1\n", Printed);
+            Assert.Contains("unmatched brackets", Printed);
             HostForDialog kept = NextRun("delay");
+            Assert.Single(kept.m_PostTokenMessageList.m_List);
             Assert.Equal(new[] { 0, 0, 0, 1, 0 }, Timing(kept.m_PreTokenMessageList.GetMessage("GateOpen")));
             Assert.Equal(new[] { 0, 0, 1, 0, 1 }, Timing(kept.m_PostTokenMessageList.GetMessage("GateClose")));
         }
@@ -234,14 +237,25 @@ namespace WindowsFormsControlLibrary1.Tests
         [Fact]
         public void RevertingAnAttributeDeletesIt()
         {
-            Form reverter = m_Native.Open("attributereverter", "delay");
+            m_Native.LoadElement("delay");
+            HostForDialog host = m_Native.m_Host;
+            foreach (string name in new[] { "Speed", "Width" })
+            {
+                host.m_DAList.m_List.Add(new IPM_DAListItem(host.NewUid()) { m_Type = 24, m_indexL1 = 1, m_Name = name, m_Description = "", m_Expression = "1" });
+            }
+            var reverter = new DialogAttrReverter(host);
             reverter.Show();
+            // Each name shows whole: a row for each and room for the longest.
+            ListBox names = Find<ListBox>(reverter, l => l.Name == "listBoxUserAttr");
+            Assert.True(names.ClientSize.Height >= names.Items.Count * names.ItemHeight);
+            Assert.True(TextRenderer.MeasureText("Length", names.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width < names.ClientSize.Width);
             Pick(Find<ControlAttrNames>(reverter), "listBoxUserAttr", 0);
             m_Native.TakeBack();
 
             Assert.False(reverter.Visible);
             Assert.Contains("native command 18\n", Printed);
             Assert.DoesNotContain("attribute Length =", Printed);
+            Assert.Contains("attribute Speed = 1\n", Printed);
         }
 
         [Fact]
