@@ -447,10 +447,19 @@ namespace WindowsFormsControlLibrary1
 
                     // Each TimeSpan is shown in the chosen unit; 90 seconds reads 90 in seconds
                     // and 1.5 in minutes. For seconds and minutes, the axis boxes convert
-                    // m_XAxisMin/m_XAxisMax. For milliseconds, hours and days, they copy the
-                    // chart's axis limits.
+                    // m_XAxisMin/m_XAxisMax. For nanoseconds, milliseconds, hours and days, they
+                    // copy the chart's axis limits.
                     switch (m_DefaultTimeUnit)
                     {
+                        case (int)enumTimeUnits.ByTickUnit:
+                            textBoxMean.Text = (avt.Ticks * 100).ToString();
+                            textBoxSTD.Text = (sdt.Ticks * 100).ToString();
+
+                            textBoxValuePercentile.Text = (avt.Ticks * 100).ToString();
+                            textBoxPercentileValueResult.Text = (vpo.Ticks * 100).ToString();
+                            textBoxXAxisMinimum.Text = chart1.ChartAreas[0].AxisX.Minimum.ToString();
+                            textBoxXAxisMaximum.Text = chart1.ChartAreas[0].AxisX.Maximum.ToString();
+                            break;
 
                         case (int)enumTimeUnits.ByMilliSecond:
                             textBoxMean.Text = (avt.TotalSeconds * 1000).ToString();
@@ -1124,8 +1133,8 @@ namespace WindowsFormsControlLibrary1
             }
 
             // Because the list is ascending, the bar index b only moves forward, so each value is
-            // placed in one pass without searching. Values below the lower limit land in bar 0,
-            // and values past the last bar are dropped by the Count check.
+            // placed in one pass without searching. Values below a user's lower limit are left
+            // out, as values past the last bar are by the Count check.
             int b = 0;
             for (int i = 0; i < m_SampleSize; i++)
             {
@@ -1154,7 +1163,7 @@ namespace WindowsFormsControlLibrary1
                             b++;
                             test = Xmin + (doublebinsize) * (b + 1);
                         }
-                        if (m_bin.Count > b)
+                        if (m_bin.Count > b && (!m_UserSelected || DC >= Xmin))
                         {
                             m_bin[b] = m_bin[b] + 1;
                         }
@@ -1170,7 +1179,7 @@ namespace WindowsFormsControlLibrary1
                             b++;
                             test2 = minTick + (tickbinsize) * (b + 1);
                         }
-                        if (m_bin.Count > b)
+                        if (m_bin.Count > b && DT >= minTick)
                         {
                             m_bin[b] = m_bin[b] + 1;
                         }
@@ -1183,7 +1192,7 @@ namespace WindowsFormsControlLibrary1
                             b++;
                             test3 = minTick + (tickbinsize) * (b + 1);
                         }
-                        if (m_bin.Count > b)
+                        if (m_bin.Count > b && TS >= minTick)
                         {
                             m_bin[b] = m_bin[b] + 1;
                         }
@@ -1464,9 +1473,9 @@ namespace WindowsFormsControlLibrary1
 
                     // Each centre's ticks are divided by the tick count of the chosen unit, so
                     // durations plot as plain doubles; a centre of 900,000,000 ticks plots at 90
-                    // in seconds or 1.5 in minutes. Any unit without its own branch, including
-                    // ByTickUnit, uses the day divisor. m_Bins equals m_bin.Count after
-                    // DataToBins.
+                    // in seconds or 1.5 in minutes. ByTickUnit multiplies by the 100 nanoseconds
+                    // of a tick, and any unit without its own branch uses the day divisor. m_Bins
+                    // equals m_bin.Count after DataToBins.
                     for (int i = 0; i < m_Bins; i++)
                     {
                         long binStart = minTicks2 + (i * binSize2) + (binSize2 / 2);
@@ -1477,8 +1486,12 @@ namespace WindowsFormsControlLibrary1
 
                         if (m_DefaultTimeUnit == (int)enumTimeUnits.ByMilliSecond)
                         {
-                            DPX = ((double)binStart / 10);
+                            DPX = ((double)binStart / 10000);
 
+                        }
+                        else if (m_DefaultTimeUnit == (int)enumTimeUnits.ByTickUnit)
+                        {
+                            DPX = ((double)binStart * 100);
                         }
                         else if (m_DefaultTimeUnit == (int)enumTimeUnits.BySecond)
                         {
@@ -1569,8 +1582,12 @@ namespace WindowsFormsControlLibrary1
                         double TS = 0;
                         if (m_DefaultTimeUnit == (int)enumTimeUnits.ByMilliSecond)
                         {
-                            TS = ((double)ticks / 10);
+                            TS = ((double)ticks / 10000);
 
+                        }
+                        else if (m_DefaultTimeUnit == (int)enumTimeUnits.ByTickUnit)
+                        {
+                            TS = ((double)ticks * 100);
                         }
                         else if (m_DefaultTimeUnit == (int)enumTimeUnits.BySecond)
                         {
@@ -2399,7 +2416,8 @@ namespace WindowsFormsControlLibrary1
         /// <summary>
         /// Wired to comboBoxXUnit. A new time unit is stored, and m_TimeUnitSelected keeps it for
         /// later columns. DrawGraph rebuilds everything in the new unit, with its ResetChart adding
-        /// the series back, and ReDrawFrame rewrites the boxes in that unit.
+        /// the series back, and ReDrawFrame rewrites the boxes in that unit from the recalculated
+        /// axes.
         /// </summary>
         private void comboBoxYUnit_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -2414,6 +2432,7 @@ namespace WindowsFormsControlLibrary1
                 m_TimeUnitSelected = true;
 
                 DrawGraph();
+                chart1.ChartAreas[0].RecalculateAxesScale();
                 ReDrawFrame();
             }
         }

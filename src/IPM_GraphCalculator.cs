@@ -711,11 +711,11 @@ namespace WindowsFormsControlLibrary1
 
 						        DateTime below = (DateTime)SortedList[i];
 						        double angle_fraction = (double)(aInputValueDT.Ticks - below.Ticks) / (double)(above.Ticks - below.Ticks);
-						        OutputPercentile = 100 * (i + angle_fraction) / SampleSize;
+						        OutputPercentile = 100 * (i + 0.5 + angle_fraction) / SampleSize;
 						        break;
 					        }
 					        if (aInputValueDT.Ticks == ((DateTime)SortedList[i]).Ticks) {
-						        OutputPercentile = 100.0 * (i) / SampleSize;
+						        OutputPercentile = 100.0 * (i + 0.5) / SampleSize;
 						        break;
 					        }
 				        }
@@ -737,11 +737,11 @@ namespace WindowsFormsControlLibrary1
 
 						        TimeSpan below = (TimeSpan)SortedList[i];
 						        double angle_fraction = (double)(aInputValueTS.Ticks - below.Ticks) / (double)(above.Ticks - below.Ticks);
-						        OutputPercentile = 100 * (i + angle_fraction) / SampleSize;
+						        OutputPercentile = 100 * (i + 0.5 + angle_fraction) / SampleSize;
 						        break;
 					        }
 					        if (aInputValueTS.Ticks == ((TimeSpan)SortedList[i]).Ticks) {
-						        OutputPercentile = 100.0 * (i) / SampleSize; // we were exactly at the start of this band
+						        OutputPercentile = 100.0 * (i + 0.5) / SampleSize; // we were exactly at the middle of this band
 						        break;
 					        }
 				        }
