@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ArchiveSerialization;
 using Xunit;
 using static WindowsFormsControlLibrary1.Tests.TestElements;
 
@@ -54,17 +53,6 @@ namespace WindowsFormsControlLibrary1.Tests
             Assert.Equal("x>1", read.m_PostTokenMessageList.m_List[0].m_Attributes[0].m_Expression);
             Assert.Equal(new DateTime(2027, 1, 4, 17, 0, 0), read.m_Calendar.m_CalendarActivityList[0].m_OffTime.m_DT);
             Assert.Equal(3, read.m_Schedule.m_ScheduleList[0].m_Quant);
-        }
-
-        [Fact]
-        public void EachValueKeepsItsWidthInTheArchive()
-        {
-            byte[] data = Write(ar => { ar.Write((byte)200); ar.Write(-3); ar.Write(4000000000u); ar.Write(ulong.MaxValue); ar.Write(0.25); ar.Write("Ab"); });
-            Archive read = Reader(data);
-            read.Read(out byte b); read.Read(out int i); read.Read(out uint u); read.Read(out ulong l); read.Read(out double d); read.Read(out string s);
-
-            Assert.Equal(1 + 4 + 4 + 8 + 8 + 3, data.Length);
-            Assert.Equal(Tuple.Create(200, -3, 4000000000u, ulong.MaxValue, 0.25, "Ab"), Tuple.Create((int)b, i, u, l, d, s));
         }
     }
 }

@@ -14,6 +14,7 @@ namespace WindowsFormsControlLibrary1.Tests
     public class BlockEditorTests
     {
         private readonly StringWriter m_Output = new StringWriter();
+        private readonly string m_Store = NewStore();
         private NativeProgram m_Native;
         private DialogBlockEditor m_Editor;
 
@@ -21,7 +22,7 @@ namespace WindowsFormsControlLibrary1.Tests
 
         private void Start(string kind)
         {
-            m_Native = new NativeProgram(NewStore(), m_Output);
+            m_Native = new NativeProgram(m_Store, m_Output);
             m_Editor = (DialogBlockEditor)m_Native.Open("blockeditor", kind);
             m_Editor.Show();
         }
@@ -104,7 +105,7 @@ namespace WindowsFormsControlLibrary1.Tests
         }
 
         [Fact]
-        public void DelayUnitIsShownOnlyForCalendarTime()
+        public void DelayUnitIsShownOnlyForCalendarTimeAndReturnGivesTheEditBackAndKeepsIt()
         {
             Start("delay");
             Assert.True(Display("DelayUnit").Visible);
@@ -114,10 +115,16 @@ namespace WindowsFormsControlLibrary1.Tests
             Type("Delay", "5");
             Type("Capacity", "2");
 
-            string back = PressOK();
+            Find<ControlDelay>(m_Editor).OnReturn();
+            m_Native.TakeBack();
+            string back = m_Output.ToString().Replace("\r", "");
 
+            Assert.False(m_Editor.Visible);
             Assert.Contains("attribute Delay = 5\n", back);
             Assert.Contains("attribute Capacity = 2\n", back);
+            var nextRun = new NativeProgram(m_Store, new StringWriter());
+            nextRun.LoadElement("delay");
+            Assert.Equal("5", nextRun.m_Host.FindSystemDALI(70).m_Expression);
         }
 
         [Fact]

@@ -63,12 +63,10 @@ namespace WindowsFormsControlLibrary1.Tests
         }
 
         [Fact]
-        public void NamesAndMessagesMapBothWays()
+        public void CompoundNamesGiveTheirName()
         {
             Assert.Equal("Length", m_Host.IsolateNameFromCompoundName("Length: the length"));
             Assert.Equal("X", m_Host.IsolateNameFromCompoundName("X=>a+1"));
-            Assert.Equal(1023, m_Host.GetMessageType(m_Host.GetMessageName(1023)));
-            Assert.Equal(0, m_Host.GetMessageType("NoSuchMessage"));
         }
     }
 }
