@@ -320,12 +320,12 @@ namespace HostStandIn
             PrintMessages("post-token", block.m_PostTokenMessageList);
             if (block.m_Calendar != null)
             {
-                m_Out.WriteLine("calendar from " + block.m_Calendar.m_StartDate.m_DT + " to " + block.m_Calendar.m_FinishDate.m_DT);
+                m_Out.WriteLine("calendar from " + block.m_Calendar.m_StartDate.m_DT.ToString(System.Globalization.CultureInfo.InvariantCulture) + " to " + block.m_Calendar.m_FinishDate.m_DT.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 foreach (IPM_CalendarActivity a in block.m_Calendar.m_CalendarActivityList) m_Out.WriteLine("activity " + a.FormatAsExpression());
             }
             if (block.m_Schedule != null)
             {
-                m_Out.WriteLine("schedule from " + block.m_Schedule.m_StartDate.m_DT + " to " + block.m_Schedule.m_FinishDate.m_DT);
+                m_Out.WriteLine("schedule from " + block.m_Schedule.m_StartDate.m_DT.ToString(System.Globalization.CultureInfo.InvariantCulture) + " to " + block.m_Schedule.m_FinishDate.m_DT.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 foreach (IPM_ScheduleItem i in block.m_Schedule.m_ScheduleList) m_Out.WriteLine("item " + i.FormatAsExpression());
             }
         }
@@ -368,7 +368,7 @@ namespace HostStandIn
                 if (m_Host.CheckBasicDate(expression))
                 {
                     Samples.DateStamp(expression, ref dali.m_StampValue);
-                    dali.m_CurrentValue = IPM_Time.Base.AddSeconds(dali.m_StampValue).ToString("yyyy-MM-dd HH:mm:ss");
+                    dali.m_CurrentValue = IPM_Time.Base.AddSeconds(dali.m_StampValue).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                     continue;
                 }
                 try

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using Xunit;
 using static WindowsFormsControlLibrary1.Tests.TestElements;
@@ -15,7 +16,7 @@ namespace WindowsFormsControlLibrary1.Tests
 
         private static string Periods(IPM_Calendar calendar)
         {
-            return string.Join(" ", calendar.m_CalendarActivityList.Select(a => a.m_OnTime.m_DT.ToString("d/H") + "-" + a.m_OffTime.m_DT.ToString("d/H")));
+            return string.Join(" ", calendar.m_CalendarActivityList.Select(a => a.m_OnTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture) + "-" + a.m_OffTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture)));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -64,12 +65,16 @@ namespace WindowsFormsControlLibrary1.Tests
         /// <summary>Answers the next file dialog with the path.</summary>
         private static void ChooseFile(string path)
         {
-            // Mono's file dialog opens on ~/Desktop and stops with a message box where it is missing.
-            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Desktop"));
+            // Mono's file dialog opens on the folder it last used or, where that is gone, on the desktop
+            // (XDG_DESKTOP_DIR, else ~/Desktop), and answered there stops with a message box where the
+            // desktop is missing: while it is open, the desktop is the path's folder.
+            string desktop = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.GetDirectoryName(path));
             WhenShown<Form>(dialog =>
             {
                 dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Click(dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open"));
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
             }, f => f.GetType().Name == "DialogForm");
         }
 
@@ -150,7 +155,7 @@ namespace WindowsFormsControlLibrary1.Tests
                 var calendar = new IPM_Calendar { m_StartDate = T(1, 0), m_FinishDate = T(31, 0) };
                 calendar.m_CalendarActivityList.AddRange(days.Select(day => Activity(day, 8, 17)));
                 calendar += added;
-                return string.Join(" ", calendar.m_CalendarActivityList.Select(a => a.m_OnTime.m_DT.ToString("d/H") + "-" + a.m_OffTime.m_DT.ToString("d/H")));
+                return string.Join(" ", calendar.m_CalendarActivityList.Select(a => a.m_OnTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture) + "-" + a.m_OffTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture)));
             };
 
             Assert.Equal("3/8-5/8", add(new[] { 4 }, new IPM_CalendarActivity { m_OnTime = T(3, 8), m_OffTime = T(5, 8) }));
