@@ -114,8 +114,6 @@ namespace WindowsFormsControlLibrary1
             m_PreTokenMessageList = m_BlockInfo.m_PreTokenMessageList ?? new IPM_MessageList();
             m_PostTokenMessageList = m_BlockInfo.m_PostTokenMessageList ?? new IPM_MessageList();
             if (m_BlockInfo.m_CALList == null) m_BlockInfo.m_CALList = new IPM_POList();
-            m_POList.m_BlockInfo = m_BlockInfo;
-            m_BlockInfo.m_CALList.m_BlockInfo = m_BlockInfo;
         }
 
         /// <summary>Hands the element, with any list a dialog replaced, back to the native program.</summary>

@@ -101,8 +101,6 @@ namespace WindowsFormsControlLibrary1
     public enum enumMessageType
     {
         Error = 2,
-        Warning = 3,
-        Information = 5,
     }
 
     public static class IPSUtilities

@@ -14,8 +14,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public enum ChartValueType { Auto, Double, DateTime }
     public enum DateTimeIntervalType { Auto, NotSet }
     public enum IntervalAutoMode { FixedCount, VariableCount }
-    public enum TextOrientation { Auto, Horizontal, Rotated90, Rotated270 }
-    public enum ChartColorPalette { None, BrightPastel }
+    public enum TextOrientation { Auto, Rotated270 }
+    public enum ChartColorPalette { None }
 
     public class Chart : Control, ISupportInitialize
     {
