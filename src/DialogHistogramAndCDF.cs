@@ -447,16 +447,16 @@ namespace WindowsFormsControlLibrary1
 
                     // Each TimeSpan is shown in the chosen unit; 90 seconds reads 90 in seconds
                     // and 1.5 in minutes. For seconds and minutes, the axis boxes convert
-                    // m_XAxisMin/m_XAxisMax. For nanoseconds, milliseconds, hours and days, they
-                    // copy the chart's axis limits.
+                    // m_XAxisMin/m_XAxisMax. For ticks ("nano second", 100 ns each), milliseconds,
+                    // hours and days, they copy the chart's axis limits.
                     switch (m_DefaultTimeUnit)
                     {
                         case (int)enumTimeUnits.ByTickUnit:
-                            textBoxMean.Text = (avt.Ticks * 100).ToString();
-                            textBoxSTD.Text = (sdt.Ticks * 100).ToString();
+                            textBoxMean.Text = avt.Ticks.ToString();
+                            textBoxSTD.Text = sdt.Ticks.ToString();
 
-                            textBoxValuePercentile.Text = (avt.Ticks * 100).ToString();
-                            textBoxPercentileValueResult.Text = (vpo.Ticks * 100).ToString();
+                            textBoxValuePercentile.Text = avt.Ticks.ToString();
+                            textBoxPercentileValueResult.Text = vpo.Ticks.ToString();
                             textBoxXAxisMinimum.Text = chart1.ChartAreas[0].AxisX.Minimum.ToString();
                             textBoxXAxisMaximum.Text = chart1.ChartAreas[0].AxisX.Maximum.ToString();
                             break;
@@ -1473,8 +1473,8 @@ namespace WindowsFormsControlLibrary1
 
                     // Each centre's ticks are divided by the tick count of the chosen unit, so
                     // durations plot as plain doubles; a centre of 900,000,000 ticks plots at 90
-                    // in seconds or 1.5 in minutes. ByTickUnit multiplies by the 100 nanoseconds
-                    // of a tick, and any unit without its own branch uses the day divisor. m_Bins
+                    // in seconds or 1.5 in minutes. ByTickUnit plots the ticks (100 ns) themselves,
+                    // and any unit without its own branch uses the day divisor. m_Bins
                     // equals m_bin.Count after DataToBins.
                     for (int i = 0; i < m_Bins; i++)
                     {
@@ -1491,7 +1491,7 @@ namespace WindowsFormsControlLibrary1
                         }
                         else if (m_DefaultTimeUnit == (int)enumTimeUnits.ByTickUnit)
                         {
-                            DPX = ((double)binStart * 100);
+                            DPX = (double)binStart;
                         }
                         else if (m_DefaultTimeUnit == (int)enumTimeUnits.BySecond)
                         {
@@ -1587,7 +1587,7 @@ namespace WindowsFormsControlLibrary1
                         }
                         else if (m_DefaultTimeUnit == (int)enumTimeUnits.ByTickUnit)
                         {
-                            TS = ((double)ticks * 100);
+                            TS = (double)ticks;
                         }
                         else if (m_DefaultTimeUnit == (int)enumTimeUnits.BySecond)
                         {
