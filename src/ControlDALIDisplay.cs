@@ -1290,7 +1290,8 @@ namespace WindowsFormsControlLibrary1
 
             // Goddam textBox control
             int i = this.textBoxExpression.Text.Length;
-            // Removes a trailing CRLF left by the Return that committed the edit. For example,
+            // Removes a trailing CRLF typed last from the box (the committing Ctrl+Return adds
+            // none, its key press is suppressed). For example,
             // "x+1\r\n" (5 characters) becomes "x+1" with the caret at 3; texts of 3 characters or
             // fewer are kept.
             if (i > 3)
@@ -1653,7 +1654,7 @@ namespace WindowsFormsControlLibrary1
 
         /// <summary>
         /// Because the box accepts Return as a new line, Ctrl+Return is the key that commits
-        /// through Done.
+        /// through Done; its key press is suppressed so it adds no line break.
         /// </summary>
         private void textBoxExpression_KeyDown(object sender, KeyEventArgs e)
         {
@@ -1661,6 +1662,7 @@ namespace WindowsFormsControlLibrary1
             {
                 if (e.KeyCode == Keys.Return)
                 {
+                    e.SuppressKeyPress = true;
                     Done();
                 }
             }

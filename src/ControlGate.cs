@@ -111,6 +111,7 @@ namespace WindowsFormsControlLibrary1
             m_GateStateDisplay.ReDraw();
 
             m_QMgtCtrl.m_Host = m_Host;
+            m_QMgtCtrl.m_BlockControl = m_BlockControl;
             m_QMgtCtrl.ReDraw();
 
             m_GateInitialQuantDisplay.ReDraw();

@@ -56,10 +56,11 @@ namespace WindowsFormsControlLibrary1
 		}
 
 		/// <summary>
-		/// Ends the dialog through the host.
+		/// Saves the block editor, then ends the dialog through the host.
 		/// </summary>
 		public void OnReturn()
 		{
+			m_DlgBlockEditor.SaveWhatYouSee();
 			m_Host.AllDone();
 		}
 
@@ -94,8 +95,9 @@ namespace WindowsFormsControlLibrary1
 		private void comboBoxBroadcasters_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// Clearing the list in ReDraw leaves no selection, reported as index -1, which is
-			// ignored here.
-			if (comboBoxBroadcasters.SelectedIndex < 0) return;
+			// ignored here, as is a selection raised while ReDraw runs (Mono re-selects the picked
+			// name when ReDraw moves the focus off the open list).
+			if (m_IsReDrawing || comboBoxBroadcasters.SelectedIndex < 0) return;
 			
 			bool iCheckForDuplicate = true;
 			// Counts the names already in the expression and compares each with the chosen one; a

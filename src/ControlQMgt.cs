@@ -3,7 +3,7 @@
  * attribute and the rejection size, each tied to a system list item that the host supplies. ReDraw
  * refreshes the displays and shows the attribute display only when the type expression is "2" or
  * "3". ReSize then stacks the visible displays vertically and fits the panel around them. Return
- * in any display saves all three and tells the host the edit is finished. Size changes in a
+ * in any display saves the whole block editor and ends the edit. Size changes in a
  * display relayout the panel and are passed on to the parent through BroadcastResize. A shared
  * m_IsReDrawing flag stops these callbacks from re-entering while a redraw, layout or save is
  * already running.
@@ -113,12 +113,12 @@ namespace WindowsFormsControlLibrary1
         }
 
         /// <summary>
-        /// Stores every display's current value first, because the host closes the edit straight
-        /// after.
+        /// Saves the whole block editor first (m_BlockControl, which ControlGate.ReDraw sets),
+        /// because the host closes the edit straight after.
         /// </summary>
         public void OnReturn()
         {
-            SaveWhatYouSee();
+            m_BlockControl.m_DlgBlockEditor.SaveWhatYouSee();
             m_Host.AllDone();
         }
 

@@ -444,6 +444,7 @@ namespace WindowsFormsControlLibrary1
 		private void buttonAddMatrixRow_Click(object sender, EventArgs e)
 		{
 			m_PreferAnd.m_Expression = "1";
+			m_PreferAnd.m_CurrentValue = "1";
 			buttonAddMatrixColumn.Hide();
 			buttonDeleteMatrixColumn.Hide();
 			for (int i = 0; i < MatrixSize.X; i++)

@@ -233,7 +233,7 @@ namespace WindowsFormsControlLibrary1
                         "Schedule start is after Schedule finish. Extending Schedule finish date!",
                         5
                         );
-                    m_Schedule.m_FinishDate = thisSchedItem.m_OnTime;
+                    m_Schedule.m_FinishDate = new IPM_Time(thisSchedItem.m_OnTime.m_DT);
                 }
                 else
                 {

@@ -415,7 +415,8 @@ namespace WindowsFormsControlLibrary1
         /// <summary>
         /// The cursor position is stored on the host before the dialog opens. The text box is saved
         /// first so the editor starts from what is on screen, and ReDraw then reloads the boxes
-        /// from the items.
+        /// from the items. The item's selection, which keeps SaveWhatYouSee off its box, is
+        /// cleared once the editor closes.
         /// </summary>
         private void buttonStartExpressionEditor_Click(object sender, EventArgs e)
         {
@@ -430,6 +431,7 @@ namespace WindowsFormsControlLibrary1
 
             m_Host.m_DlgDAEditorMode = 2;
             m_Host.ShowDAEditorDialog();
+            m_Host.FindSystemDALI(120).m_SelectedInList = 0;
 
             ReDraw();
         }
@@ -448,6 +450,7 @@ namespace WindowsFormsControlLibrary1
 
             m_Host.m_DlgDAEditorMode = 2;
             m_Host.ShowDAEditorDialog();
+            m_Host.FindSystemDALI(121).m_SelectedInList = 0;
 
             ReDraw();
         }

@@ -41,12 +41,18 @@ namespace WindowsFormsControlLibrary1.Tests
             Display(attribute).textBoxExpression.Text = text;
         }
 
-        /// <summary>Brings the button's page to the front, as the user would, and clicks it.</summary>
-        private void Click(Button button)
+        /// <summary>Brings the control's page to the front, as the user would.</summary>
+        private void ShowPageOf(Control control)
         {
-            Control page = button;
+            Control page = control;
             while (!(page is TabPage)) page = page.Parent;
             m_Editor.m_BlockControl.tabControlPages.SelectedTab = (TabPage)page;
+        }
+
+        /// <summary>Brings the button's page to the front and clicks it.</summary>
+        private void Click(Button button)
+        {
+            ShowPageOf(button);
             button.PerformClick();
         }
 
@@ -66,12 +72,26 @@ namespace WindowsFormsControlLibrary1.Tests
             return timer;
         }
 
+        /// <summary>Ctrl+Return in the attribute's box; tells whether the key was kept from adding a line break.</summary>
+        private bool CtrlReturn(string attribute)
+        {
+            var keys = new KeyEventArgs(Keys.Control | Keys.Return);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Display(attribute).textBoxExpression, new object[] { keys });
+            return keys.SuppressKeyPress;
+        }
+
+        /// <summary>What the stand-in printed when the element came back.</summary>
+        private string TakeBack()
+        {
+            m_Native.TakeBack();
+            return m_Output.ToString().Replace("\r", "");
+        }
+
         /// <summary>Presses the editor's OK and returns what the stand-in printed when the element came back.</summary>
         private string PressOK()
         {
             Field<Button>(m_Editor, "ButtonOK").PerformClick();
-            m_Native.TakeBack();
-            return m_Output.ToString().Replace("\r", "");
+            return TakeBack();
         }
 
         [Fact]
@@ -80,8 +100,9 @@ namespace WindowsFormsControlLibrary1.Tests
             Start("source");
             Type("TimingType", "6");
             Type("Quantity", "3");
+            Assert.True(CtrlReturn("Quantity"));
 
-            string back = PressOK();
+            string back = TakeBack();
 
             Assert.Contains("attribute TimingType = 6\n", back);
             Assert.Contains("attribute Schedule = Deliveries\n", back);
@@ -128,8 +149,9 @@ namespace WindowsFormsControlLibrary1.Tests
             Type("InitialQuantity", "4");
             Type("QueueType", "2");
             Type("QueueBaulk", "10");
+            CtrlReturn("QueueType");
 
-            string back = PressOK();
+            string back = TakeBack();
 
             Assert.Contains("attribute GateState = 0\n", back);
             Assert.Contains("attribute InitialQuantity = 4\n", back);
@@ -171,6 +193,8 @@ namespace WindowsFormsControlLibrary1.Tests
             Start("resourcer");
             var resourcer = Find<ControlResourcer>(m_Editor);
             IPM_DAListItem names = Host.FindSystemDALI(105), quantities = Host.FindSystemDALI(106);
+            // As kept after an alternative was added and deleted again.
+            Host.FindSystemDALI(110).m_Expression = Host.FindSystemDALI(110).m_CurrentValue = "0";
 
             Click(resourcer.buttonAddMatrixRow);
             Assert.Equal("1:1", quantities.m_Expression);
@@ -295,13 +319,20 @@ namespace WindowsFormsControlLibrary1.Tests
         {
             Start("delay");
             ComboBox broadcasters = Field<ComboBox>(Find<ControlListener>(m_Editor), "comboBoxBroadcasters");
+            ShowPageOf(broadcasters);
+            broadcasters.Focus();
+            broadcasters.DroppedDown = true;
             broadcasters.SelectedItem = "Alarm";
+            Assert.Equal("Alarm", Display("ListenTo").m_DALI.m_Expression);
+            Assert.DoesNotContain("already in the list", m_Output.ToString());
             broadcasters.SelectedIndex = -1;
             broadcasters.SelectedItem = "Alarm";
+            Type("ListenTo", "Alarm:Siren");
+            CtrlReturn("ListenTo");
 
-            string back = PressOK();
+            string back = TakeBack();
 
-            Assert.Contains("attribute ListenTo = Alarm\n", back);
+            Assert.Contains("attribute ListenTo = Alarm:Siren\n", back);
             Assert.Contains("This broadcaster is already in the list", back);
         }
 

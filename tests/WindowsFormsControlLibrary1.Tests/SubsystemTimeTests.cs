@@ -101,6 +101,8 @@ namespace WindowsFormsControlLibrary1.Tests
             ControlBroadcaster broadcasters = Find<ControlBroadcaster>(editor);
 
             Type(stores.m_NewTokenStoreControl.textBoxNewName, "Store3");
+            stores.m_TokenStoreListControl.listBoxItems.SelectedItem = "Pool2";
+            Type(stores.m_TokenStoreEditControl.textBoxName, "Store3");
             stores.m_TokenStoreListControl.listBoxItems.SelectedItem = "Pool1";
             stores.m_TokenStoreEditControl.textBoxName.Text = "Bin1";
             Type(broadcasters.m_NewBroadcasterControl.textBoxNewName, "Bell");
@@ -109,6 +111,7 @@ namespace WindowsFormsControlLibrary1.Tests
             Click(ButtonOf(editor, "ButtonOK"));
             string printed = TakeBack();
 
+            Assert.StartsWith("message [2] Error- this name already exists in the system :Store3\n", printed);
             Assert.Contains("port Store3 (2/100)\nport Bell (3/20)\nvisible Bin1 (2/100)\nvisible Pool2 (2/100)\nvisible Shifts", printed);
         }
 
@@ -172,6 +175,10 @@ namespace WindowsFormsControlLibrary1.Tests
             Find<NumericUpDown>(schedule).Value = 2;
             Find<RadioButton>(schedule, r => r.Text == "Daily").Checked = true;
             Click(ButtonOf(schedule, "Add"));
+            Find<RadioButton>(schedule, r => r.Text == "Single").Checked = true;
+            SetTime(schedule, "Time", new DateTime(2027, 1, 8, 10, 0, 0));
+            Click(ButtonOf(schedule, "Add"));
+            SetTime(schedule, "Finishes", new DateTime(2027, 1, 7, 9, 0, 0));
             Click(ButtonOf(editor, "ButtonOK"));
             string printed = TakeBack();
 
@@ -179,7 +186,8 @@ namespace WindowsFormsControlLibrary1.Tests
             Assert.EndsWith("schedule from 01/04/2027 00:00:00 to 01/07/2027 09:00:00\n"
                 + "item date(2027,1,5) + time_span(0,9,0,0) : 7\n"
                 + "item date(2027,1,6) + time_span(0,9,0,0) : 2\n"
-                + "item date(2027,1,7) + time_span(0,9,0,0) : 2\n", printed);
+                + "item date(2027,1,7) + time_span(0,9,0,0) : 2\n"
+                + "item date(2027,1,8) + time_span(0,10,0,0) : 2\n", printed);
         }
 
         [Fact]
@@ -246,9 +254,12 @@ namespace WindowsFormsControlLibrary1.Tests
                 attributeEditor.OnReturn();
             });
             Click(Find<ControlSolveParams>(dialog).buttonFinishExpressionEditor);
+            TextBox finish = Find<TextBox>(dialog, t => t.Name == "textBoxFinish");
+            Assert.Equal("3600", finish.Text);
+            finish.Text = "7200";
             Click(ButtonOf(dialog, "ButtonOK"));
 
-            Assert.Contains("attribute SolveStart = date(2027,1,4) + time_span(0,8,0,0)\nattribute SolveFinish = 3600\nattribute TimeTreatment = 1\n", TakeBack());
+            Assert.Contains("attribute SolveStart = date(2027,1,4) + time_span(0,8,0,0)\nattribute SolveFinish = 7200\nattribute TimeTreatment = 1\n", TakeBack());
         }
     }
 }
