@@ -56,7 +56,7 @@ namespace WindowsFormsControlLibrary1
             IPM_POList list = m_SourceList ?? m_Host.m_POList;
             string name = textBoxNewName.Text.Trim();
             if (m_Host.CheckAttrNameSyntax(name) == 1) return;
-            if (list.m_List.Exists(item => item.m_IsDeleted == 0 && item.m_Name == name))
+            if (list.HasName(name))
             {
                 m_Host.UserMessageInfo("Error- this name already exists in the system :" + name, 2);
                 return;

@@ -54,7 +54,7 @@ namespace WindowsFormsControlLibrary1
         {
             string name = textBoxName.Text.Trim();
             if (m_Item == null || m_Host.CheckAttrNameSyntax(name) == 1) return;
-            if (m_Host.m_POList.m_List.Exists(item => item != m_Item && item.m_IsDeleted == 0 && item.m_Name == name))
+            if (m_Host.m_POList.HasName(name, m_Item))
             {
                 m_Host.UserMessageInfo("Error- this name already exists in the system :" + name, 2);
                 return;

@@ -91,6 +91,12 @@ namespace WindowsFormsControlLibrary1
             SelectPOLI(m_List.FindIndex(item => item.m_InputOutput == IO_CALENDAR && item.m_IsDeleted == 0 && item.m_Name == Name));
         }
 
+        /// <summary>True when a live item other than Except has that name.</summary>
+        public bool HasName(string Name, IPM_POListItem Except = null)
+        {
+            return m_List.Exists(item => item != Except && item.m_IsDeleted == 0 && item.m_Name == Name);
+        }
+
         /// <summary>True when the element itself has a live port of that direction and, unless -1, that type.</summary>
         private bool HasPort(byte InputOutput, int ObjType)
         {
