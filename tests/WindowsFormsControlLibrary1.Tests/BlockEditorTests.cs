@@ -76,9 +76,7 @@ namespace WindowsFormsControlLibrary1.Tests
         /// <summary>Ctrl+Return in the attribute's box; tells whether the key was kept from adding a line break.</summary>
         private bool CtrlReturn(string attribute)
         {
-            var keys = new KeyEventArgs(Keys.Control | Keys.Return);
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Display(attribute).textBoxExpression, new object[] { keys });
-            return keys.SuppressKeyPress;
+            return Press(Display(attribute).textBoxExpression, Keys.Control | Keys.Return).SuppressKeyPress;
         }
 
         /// <summary>What the stand-in printed when the element came back.</summary>
@@ -137,8 +135,7 @@ namespace WindowsFormsControlLibrary1.Tests
             Type("Capacity", "2");
 
             Find<ControlDelay>(m_Editor).OnReturn();
-            m_Native.TakeBack();
-            string back = m_Output.ToString().Replace("\r", "");
+            string back = TakeBack();
 
             Assert.False(m_Editor.Visible);
             Assert.Contains("attribute Delay = 5\n", back);
@@ -398,7 +395,7 @@ namespace WindowsFormsControlLibrary1.Tests
                 }
             }
 
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_Editor, new object[] { new KeyEventArgs(Keys.F1) });
+            Press(m_Editor, Keys.F1);
 
             Assert.Equal(new[] { "assignments 0", "assignments 1", "assignments 2", "assignments 3", "messages 1 post-token" }, opened);
             Assert.True(m_Editor.Visible);

@@ -1,5 +1,3 @@
-using System.Globalization;
-using System.Linq;
 using Xunit;
 using static WindowsFormsControlLibrary1.Tests.TestElements;
 
@@ -7,18 +5,6 @@ namespace WindowsFormsControlLibrary1.Tests
 {
     public class CalendarTests
     {
-        private static IPM_Calendar Calendar(params IPM_CalendarActivity[] activities)
-        {
-            var calendar = new IPM_Calendar { m_StartDate = T(1, 0), m_FinishDate = T(31, 0) };
-            calendar.m_CalendarActivityList.AddRange(activities);
-            return calendar;
-        }
-
-        private static string Periods(IPM_Calendar calendar)
-        {
-            return string.Join(" ", calendar.m_CalendarActivityList.Select(a => a.m_OnTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture) + "-" + a.m_OffTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture)));
-        }
-
         [Fact]
         public void AddingMergesOverlapsIgnoresInsidesAndKeepsOrder()
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -43,12 +42,6 @@ namespace WindowsFormsControlLibrary1.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        private static void Type(TextBox box, string text)
-        {
-            box.Text = text;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
-        }
-
         private static Button ButtonOf(Control parent, string text)
         {
             return Find<Button>(parent, b => b.Text == text || b.Name == text);
@@ -84,7 +77,7 @@ namespace WindowsFormsControlLibrary1.Tests
             Form editor = Start("blockeditor", "system");
             ControlCalendar calendars = Find<ControlCalendar>(editor);
 
-            Type(calendars.m_NewCalendarControl.textBoxNewName, "Night");
+            Enter(calendars.m_NewCalendarControl.textBoxNewName, "Night");
             calendars.m_CalendarListThisControl.listBoxItems.SelectedItem = "Weekdays";
             Click(calendars.buttonCalendarDelete);
             calendars.m_CalendarListThisControl.listBoxItems.SelectedItem = "Night";
@@ -105,12 +98,12 @@ namespace WindowsFormsControlLibrary1.Tests
             ControlTokenStores stores = Find<ControlTokenStores>(editor);
             ControlBroadcaster broadcasters = Find<ControlBroadcaster>(editor);
 
-            Type(stores.m_NewTokenStoreControl.textBoxNewName, "Store3");
+            Enter(stores.m_NewTokenStoreControl.textBoxNewName, "Store3");
             stores.m_TokenStoreListControl.listBoxItems.SelectedItem = "Pool2";
-            Type(stores.m_TokenStoreEditControl.textBoxName, "Store3");
+            Enter(stores.m_TokenStoreEditControl.textBoxName, "Store3");
             stores.m_TokenStoreListControl.listBoxItems.SelectedItem = "Pool1";
             stores.m_TokenStoreEditControl.textBoxName.Text = "Bin1";
-            Type(broadcasters.m_NewBroadcasterControl.textBoxNewName, "Bell");
+            Enter(broadcasters.m_NewBroadcasterControl.textBoxNewName, "Bell");
             broadcasters.m_BroadcasterListControl.listBoxItems.SelectedItem = "Alarm";
             Click(broadcasters.m_BroadcasterEditControl.buttonDelete);
             Click(ButtonOf(editor, "ButtonOK"));
@@ -155,10 +148,9 @@ namespace WindowsFormsControlLibrary1.Tests
         {
             Func<int[], IPM_CalendarActivity, string> add = (days, added) =>
             {
-                var calendar = new IPM_Calendar { m_StartDate = T(1, 0), m_FinishDate = T(31, 0) };
-                calendar.m_CalendarActivityList.AddRange(days.Select(day => Activity(day, 8, 17)));
+                IPM_Calendar calendar = Calendar(days.Select(day => Activity(day, 8, 17)).ToArray());
                 calendar += added;
-                return string.Join(" ", calendar.m_CalendarActivityList.Select(a => a.m_OnTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture) + "-" + a.m_OffTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture)));
+                return Periods(calendar);
             };
 
             Assert.Equal("3/8-5/8", add(new[] { 4 }, new IPM_CalendarActivity { m_OnTime = T(3, 8), m_OffTime = T(5, 8) }));

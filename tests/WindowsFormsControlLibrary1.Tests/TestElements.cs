@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ArchiveSerialization;
 using WindowsFormsControlLibrary1;
@@ -30,6 +32,35 @@ namespace WindowsFormsControlLibrary1.Tests
         internal static IPM_CalendarActivity Activity(int day, int fromHour, int toHour)
         {
             return new IPM_CalendarActivity { m_OnTime = T(day, fromHour), m_OffTime = T(day, toHour) };
+        }
+
+        /// <summary>A calendar of January 2027 holding the activities.</summary>
+        internal static IPM_Calendar Calendar(params IPM_CalendarActivity[] activities)
+        {
+            var calendar = new IPM_Calendar { m_StartDate = T(1, 0), m_FinishDate = T(31, 0) };
+            calendar.m_CalendarActivityList.AddRange(activities);
+            return calendar;
+        }
+
+        /// <summary>The calendar's activities as day/hour-day/hour, e.g. "4/8-4/17 5/8-5/17".</summary>
+        internal static string Periods(IPM_Calendar calendar)
+        {
+            return string.Join(" ", calendar.m_CalendarActivityList.Select(a => a.m_OnTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture) + "-" + a.m_OffTime.m_DT.ToString("d/H", CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>Raises KeyDown on the control as pressing the keys would, and returns the event's arguments.</summary>
+        internal static KeyEventArgs Press(Control control, Keys keys)
+        {
+            var e = new KeyEventArgs(keys);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+            return e;
+        }
+
+        /// <summary>Types the text into the box and presses Return.</summary>
+        internal static void Enter(TextBox box, string text)
+        {
+            box.Text = text;
+            Press(box, Keys.Return);
         }
 
         /// <summary>The first control of that type under the parent that passes the test.</summary>
