@@ -189,18 +189,19 @@ namespace WindowsFormsControlLibrary1
         {
             // Set while saving so that any resize a child broadcasts during its save is ignored.
             m_IsReDrawing = true;
-            // A display is written back only when it has a DALI and that DALI's m_SelectedInList
-            // is zero.
-            if ((m_ControlDelayDisplay.m_DALI != null) && (m_ControlDelayDisplay.m_DALI.m_SelectedInList == 0))
+            // A display is written back only when it has a DALI and, while the attribute editor is
+            // open, that DALI's m_SelectedInList is zero.
+            bool editorOpen = m_Host.m_DlgDAEditor != null && m_Host.m_DlgDAEditor.Visible;
+            if ((m_ControlDelayDisplay.m_DALI != null) && (!editorOpen || m_ControlDelayDisplay.m_DALI.m_SelectedInList == 0))
             {
                 m_ControlDelayDisplay.SaveWhatYouSee();
             }
             // The unit display is skipped whenever ReDraw hid it.
-            if ((m_Host.m_BlockInfo.m_SolveTimeTreatment == 0) && (m_ControlUnitDisplay.m_DALI != null) && (m_ControlUnitDisplay.m_DALI.m_SelectedInList == 0))
+            if ((m_Host.m_BlockInfo.m_SolveTimeTreatment == 0) && (m_ControlUnitDisplay.m_DALI != null) && (!editorOpen || m_ControlUnitDisplay.m_DALI.m_SelectedInList == 0))
             {
                 m_ControlUnitDisplay.SaveWhatYouSee();
             }
-            if ((m_ControlCapacityDisplay.m_DALI != null) && (m_ControlCapacityDisplay.m_DALI.m_SelectedInList == 0))
+            if ((m_ControlCapacityDisplay.m_DALI != null) && (!editorOpen || m_ControlCapacityDisplay.m_DALI.m_SelectedInList == 0))
             {
                 m_ControlCapacityDisplay.SaveWhatYouSee();
             }

@@ -257,23 +257,24 @@ namespace WindowsFormsControlLibrary1
 		public void MakeActive() { m_ControlDescrDisplay.MakeActive(); }
 		
 		/// <summary>
-		/// Writes back only the displays whose item has m_SelectedInList equal to 0; the others are
-		/// left as stored. The flag is held for the whole save, so any resize a child raises
-		/// meanwhile is ignored.
+		/// While the attribute editor is open, writes back only the displays whose item has
+		/// m_SelectedInList equal to 0; the one it edits is left to it. The flag is held for the
+		/// whole save, so any resize a child raises meanwhile is ignored.
 		/// </summary>
 		public void SaveWhatYouSee()
 		{
 			m_IsReDrawing = true;
+			bool editorOpen = m_Host.m_DlgDAEditor != null && m_Host.m_DlgDAEditor.Visible;
 			if (m_ControlTagDisplay != null && m_ControlTagDisplay.m_DALI != null
-            && m_ControlTagDisplay.m_DALI.m_SelectedInList == 0) m_ControlTagDisplay.SaveWhatYouSee();
+            && (!editorOpen || m_ControlTagDisplay.m_DALI.m_SelectedInList == 0)) m_ControlTagDisplay.SaveWhatYouSee();
 			if (m_ControlStateIconDisplay != null && m_ControlStateIconDisplay.m_DALI != null
-            && m_ControlStateIconDisplay.m_DALI.m_SelectedInList == 0) m_ControlStateIconDisplay.SaveWhatYouSee();
+            && (!editorOpen || m_ControlStateIconDisplay.m_DALI.m_SelectedInList == 0)) m_ControlStateIconDisplay.SaveWhatYouSee();
 			if (m_ControlTokenDisplayCapacity != null && m_ControlTokenDisplayCapacity.m_DALI != null
-            && m_ControlTokenDisplayCapacity.m_DALI.m_SelectedInList == 0) m_ControlTokenDisplayCapacity.SaveWhatYouSee();
+            && (!editorOpen || m_ControlTokenDisplayCapacity.m_DALI.m_SelectedInList == 0)) m_ControlTokenDisplayCapacity.SaveWhatYouSee();
 			if (m_ControlStateDisplay != null && m_ControlStateDisplay.m_DALI != null
-            && m_ControlStateDisplay.m_DALI.m_SelectedInList == 0) m_ControlStateDisplay.SaveWhatYouSee();
+            && (!editorOpen || m_ControlStateDisplay.m_DALI.m_SelectedInList == 0)) m_ControlStateDisplay.SaveWhatYouSee();
 			if (m_ControlDescrDisplay != null && m_ControlDescrDisplay.m_DALI != null
-            && m_ControlDescrDisplay.m_DALI.m_SelectedInList == 0) m_ControlDescrDisplay.SaveWhatYouSee();
+            && (!editorOpen || m_ControlDescrDisplay.m_DALI.m_SelectedInList == 0)) m_ControlDescrDisplay.SaveWhatYouSee();
  			m_IsReDrawing = false;
 		} 
 		

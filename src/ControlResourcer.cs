@@ -382,7 +382,7 @@ namespace WindowsFormsControlLibrary1
 					}
 				}
 				// Once there is more than one cell, the grid may grow only along its current
-				// direction, so the other add and delete pair is hidden.
+				// direction, so the other add and delete pair is hidden; with one cell both show.
 				if (MatrixSize.Y * MatrixSize.X > 1)
 				{
 					if (m_PreferAnd.m_CurrentValue == "0")
@@ -395,6 +395,13 @@ namespace WindowsFormsControlLibrary1
 						buttonDeleteMatrixColumn.Hide();
 						buttonAddMatrixColumn.Hide();
 					}
+				}
+				else
+				{
+					buttonDeleteMatrixRow.Show();
+					buttonAddMatrixRow.Show();
+					buttonDeleteMatrixColumn.Show();
+					buttonAddMatrixColumn.Show();
 				}
 				// The last cell created is the bottom-right one, so the panel is sized to reach
 				// its edges.

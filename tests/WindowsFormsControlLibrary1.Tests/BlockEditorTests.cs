@@ -131,6 +131,13 @@ namespace WindowsFormsControlLibrary1.Tests
             Host.m_BlockInfo.m_SolveTimeTreatment = 1;
             m_Editor.ReDraw();
             Assert.False(Display("DelayUnit").Visible);
+            Display("Delay").buttonExpressionEditor.PerformClick();
+            DialogDAEditor attributeEditor = Host.m_DlgDAEditor;
+            Type("Delay", "7");
+            Find<ControlDelay>(m_Editor).SaveWhatYouSee();
+            Assert.Equal("1", Host.FindSystemDALI(70).m_Expression);
+            Press(attributeEditor.m_ControlExpressionDisplay.textBoxExpression, Keys.Control | Keys.Return);
+            Assert.False(attributeEditor.Visible);
             Type("Delay", "5");
             Type("Capacity", "2");
 
@@ -197,8 +204,8 @@ namespace WindowsFormsControlLibrary1.Tests
             Start("resourcer");
             var resourcer = Find<ControlResourcer>(m_Editor);
             IPM_DAListItem names = Host.FindSystemDALI(105), quantities = Host.FindSystemDALI(106);
-            // As kept after an alternative was added and deleted again.
-            Host.FindSystemDALI(110).m_Expression = Host.FindSystemDALI(110).m_CurrentValue = "0";
+            Click(resourcer.buttonAddMatrixColumn);
+            Click(resourcer.buttonDeleteMatrixColumn);
 
             Click(resourcer.buttonAddMatrixRow);
             Assert.Equal("1:1", quantities.m_Expression);
@@ -259,6 +266,7 @@ namespace WindowsFormsControlLibrary1.Tests
             Start("generic");
             Type("Description", "Mixer");
             Type("StateCapacity", "3");
+            Type("State", "2");
             ControlDALIDisplay name = Display("Name");
             Field<TextBox>(name, "textBoxName").Text = "Length";
 
@@ -268,6 +276,7 @@ namespace WindowsFormsControlLibrary1.Tests
             Assert.Contains("attribute Name = \"Generic1\"\n", back);
             Assert.Contains("attribute Description = \"Mixer\"\n", back);
             Assert.Contains("attribute StateCapacity = 3\n", back);
+            Assert.Contains("attribute State = 2\n", back);
         }
 
         [Fact]
