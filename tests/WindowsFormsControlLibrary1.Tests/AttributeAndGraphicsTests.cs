@@ -213,22 +213,9 @@ namespace WindowsFormsControlLibrary1.Tests
         {
             Form dialog = m_Native.Open("text", "");
             dialog.Show();
-            // The font dialog is modal: a timer presses its OK.
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    Button ok = form == dialog ? null : Find<Button>(form, b => b.Text == "OK");
-                    if (ok == null) continue;
-                    timer.Stop();
-                    ok.PerformClick();
-                    return;
-                }
-            };
-            timer.Start();
+            // The font dialog is modal: its OK is pressed as soon as it shows.
+            WhenShown<Form>(f => Find<Button>(f, b => b.Text == "OK").PerformClick(), f => f != dialog && Find<Button>(f, b => b.Text == "OK") != null);
             Find<Button>(dialog, b => b.Name == "ButtonFontEdit").PerformClick();
-            timer.Dispose();
 
             Assert.Equal(1, m_Host.m_GrEdit.m_DefaultTextFontChanged);
             dialog.Close();
