@@ -1074,7 +1074,7 @@ namespace WindowsFormsControlLibrary1
 
             // The total width is the sum of the three side-by-side panels. If either dimension
             // passes its maximum, it is clamped and AutoScroll lets the overflow be scrolled.
-            this.Width = panelDALIDisplay.Width + panelButton.Width + panelLabels.Width;
+            this.Width = panelDALIDisplay.Width + panelButton.Width + (m_ShowLabels ? panelLabels.Width : 0);
 
             if (this.Width > m_MaxWidth)
             {
