@@ -116,6 +116,7 @@ namespace WindowsFormsControlLibrary1
             }
             string Name = ToDraw.Items[e.Index].ToString();
             e.Graphics.DrawString(Name, e.Font, brush, e.Bounds);
+            brush.Dispose();
             e.DrawFocusRectangle();
             // TopIndex is copied only when it differs, which avoids setting it and causing another
             // repaint when the two are already aligned.
@@ -179,7 +180,7 @@ namespace WindowsFormsControlLibrary1
             {
                 listBoxDataOP.SelectedIndex = 0;
             }
-            else // Othewise show the message box
+            else if (listBoxDataOP.SelectedIndex < 0) // Othewise show the message box
             {
                 MessageBox.Show("Error: Select an Item from the list first", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -187,9 +188,10 @@ namespace WindowsFormsControlLibrary1
 
             int i;
             bool Found = false;
+            string SelName = listBoxDataOP.SelectedItem.ToString();
             for (i = 0; i < m_Host.m_DAList.m_List.Count; i++)            // then find the owner
             {
-                if (m_Host.m_DAList.m_List[i].m_indexL1 == 1)
+                if (m_Host.m_DAList.m_List[i].m_indexL1 == 3 && m_Host.m_DAList.m_List[i].m_ParentLevel == 0 && m_Host.m_DAList.m_List[i].m_Name == SelName)
                 {
                     m_Host.m_DAList.m_List[i].m_IsDeleted = 1;
                     m_Host.m_DAList.m_List[i].m_SelectedInList = 0; // and don't highlight them in list
