@@ -111,6 +111,7 @@ namespace WindowsFormsControlLibrary1
             if (m_Host.m_BlockInfo.m_SolveTimeTreatment == 0)
             {
                 m_ControlUnitDisplay.m_DALI = m_UnitDALI;
+                m_ControlUnitDisplay.Show();
                 m_ControlUnitDisplay.m_Host = m_Host;
                 m_ControlUnitDisplay.Top = topp;
                 m_ControlUnitDisplay.Left = m_ControlDelayDisplay.Left;
@@ -127,7 +128,7 @@ namespace WindowsFormsControlLibrary1
             m_CapacityDALI = m_Host.FindSystemDALI(72);
             m_ControlCapacityDisplay.m_DALI = m_CapacityDALI;
             m_ControlCapacityDisplay.m_Host = m_Host;
-            m_ControlUnitDisplay.Top = topp;
+            m_ControlCapacityDisplay.Top = topp;
             m_ControlCapacityDisplay.Left = m_ControlDelayDisplay.Left;
             m_ControlCapacityDisplay.TabIndex = tabIndex;
             tabIndex++;
