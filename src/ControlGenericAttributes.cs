@@ -146,11 +146,11 @@ namespace WindowsFormsControlLibrary1
 			}
 			
 			m_ControlDescrDisplay.Top = nextControlTopPosition;
-			m_ControlDescrDisplay.Left = m_ControlTagDisplay.Left;
+			m_ControlDescrDisplay.Left = (int) (10.0 * m_Host.m_DpiRatio);
 			nextControlTopPosition = m_ControlDescrDisplay.Bottom + (int) (8.0 * m_Host.m_DpiRatio);
 
 			m_ControlStateIconDisplay.Top = nextControlTopPosition;
-			m_ControlStateIconDisplay.Left = m_ControlTagDisplay.Left;
+			m_ControlStateIconDisplay.Left = (int) (10.0 * m_Host.m_DpiRatio);
 			// l holds where the row below would start if the state icon were the taller of the
 			// pair.
 			int l = m_ControlStateIconDisplay.Bottom + (int) (8.0 * m_Host.m_DpiRatio);
@@ -165,7 +165,7 @@ namespace WindowsFormsControlLibrary1
 			if (l > nextControlTopPosition) nextControlTopPosition = l;
 			
 			m_ControlTokenDisplayCapacity.Top = nextControlTopPosition;
-			m_ControlTokenDisplayCapacity.Left = m_ControlTagDisplay.Left;
+			m_ControlTokenDisplayCapacity.Left = (int) (10.0 * m_Host.m_DpiRatio);
 			
 			nextControlTopPosition = m_ControlTokenDisplayCapacity.Bottom + (int) (8.0 * m_Host.m_DpiRatio);
 			// The parent panel is resized too, so it always matches this control's stacked height.
