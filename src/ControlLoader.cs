@@ -127,7 +127,7 @@ namespace WindowsFormsControlLibrary1
 
 			// The pool panel is sized to wrap the pool control with a 5-pixel margin and is
 			// centred on the method display's height. At a ratio of 1, a display at top 10 and 40
-			// high with a pool control 30 high puts the panel top at 15. The next row then starts
+			// high with a pool control 30 high puts the panel top at 10. The next row then starts
 			// below whichever of the two ends lower.
 			if (m_SourceTypeDALI.m_CurrentValue == "1")
 			{
@@ -137,7 +137,7 @@ namespace WindowsFormsControlLibrary1
 				panelPool.Width = PoolControl.Right + smallOffset;
 				panelPool.Height = PoolControl.Bottom + smallOffset;
 				panelPool.Left = m_SourceTypeDisplay.Right + borderOffset;
-				panelPool.Top = m_SourceTypeDisplay.Top + (m_SourceTypeDisplay.Height - PoolControl.Height) / 2;
+				panelPool.Top = m_SourceTypeDisplay.Top + (m_SourceTypeDisplay.Height - panelPool.Height) / 2;
 
 				if (panelPool.Right > rightMost) rightMost = panelPool.Right;
 				if (panelPool.Bottom > nextTop) nextTop = panelPool.Bottom;
