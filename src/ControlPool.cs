@@ -91,12 +91,14 @@ namespace WindowsFormsControlLibrary1
              {
                  if (m_DALI != null && comboBoxPools.Items[j].ToString() == m_DALI.m_CurrentValue)
                  {
+                     m_SelectedPoolName = comboBoxPools.Items[j].ToString();
                      comboBoxPools.SelectedIndex = j;
                      break;
                  }
 
                  if (m_DALI != null && comboBoxPools.Items[j].ToString() == m_DALI.m_Expression)
                  {
+                     m_SelectedPoolName = comboBoxPools.Items[j].ToString();
                      comboBoxPools.SelectedIndex = j; 
                      break;
                  }
