@@ -179,8 +179,6 @@ namespace WindowsFormsControlLibrary1
             m_ControlPowerDisplay.m_Host = m_Host;
             m_ControlPowerDisplay.TabIndex = tabIndex;
             tabIndex++;
-            m_ControlPoolQuantDisplay.TabIndex = tabIndex;
-            tabIndex++;
             m_ControlPowerDisplay.ReDraw();
 
             m_ActionDALI = m_Host.FindSystemDALI((int)IPM_List.eSnIndex.ResourceWhat);
