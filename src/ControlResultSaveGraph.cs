@@ -48,6 +48,7 @@ namespace WindowsFormsControlLibrary1
             System.Drawing.Graphics formGraphics;
             formGraphics = this.CreateGraphics();
             float dpiX = formGraphics.DpiX;
+            formGraphics.Dispose();
             // Stores the screen DPI ratio on the shared host, e.g. 144 DPI gives 1.5; ControlPool
             // also scales its margins by this value.
             m_Host.m_DpiRatio = dpiX / 96;
@@ -67,7 +68,7 @@ namespace WindowsFormsControlLibrary1
 
             if (m_SelectedDALI != null)
             {                
-                // When the item is not recorded, the stamp list is not reloaded. The data and
+                // When the item is not recorded, the stamp list is reloaded only if saved data exists. The data and
                 // stamps groups appear only when saved data exists, and then the time option is
                 // locked.
                 if (m_SelectedDALI.m_IsSave == 0)
@@ -84,6 +85,10 @@ namespace WindowsFormsControlLibrary1
                         groupBoxStamps.Show();
                         iMostBottom = groupBoxStamps.Bottom;
                         checkBoxTimeStamp.Enabled = false;
+                        checkBoxTimeStamp.Checked = m_SelectedDALI.m_SaveTimeStamp == 1;
+                        listBoxStamps.Items.Clear();
+                        for (i = 0; i < m_SelectedDALI.m_StampName.Count; i++)
+                            listBoxStamps.Items.Add(m_SelectedDALI.m_StampName[i]);
                     }
                 }
                 else
@@ -236,6 +241,7 @@ namespace WindowsFormsControlLibrary1
             DA.m_TargetPointOnThis.Y = groupBoxStamps.Top + buttonAddStamp.Top - 50;
             DA.ReDraw();
             DA.ShowDialog();
+            DA.Dispose();
         }
 
         private void buttonRemoveStamp_Click(object sender, EventArgs e)

@@ -409,6 +409,7 @@ namespace WindowsFormsControlLibrary1
             manager.ReDraw();
             manager.BringToFront();
             manager.ShowDialog();
+            manager.Dispose();
             this.m_ControlExpressionDisplay.MakeActive();
         }
 

@@ -59,6 +59,7 @@ namespace WindowsFormsControlLibrary1
 			Graphics g = this.CreateGraphics();
 			float dpi = g.DpiX;
 			float ratio = g.DpiX / 96f;	// the graphics dpi is 96 so we get the ratio of this to the system dpi.
+			g.Dispose();
 			Size TextSize = um.GetTextSize(m_Host.m_GrEdit.m_TextString);
 			// Example at 96 dpi (ratio 1) with lfHeight 2 and a measured size of 40 x 10: height
 			// is 2 x 15 = 30 and width is (int)(2 x 70 x 0.66) = 92.
