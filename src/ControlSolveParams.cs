@@ -121,9 +121,9 @@ namespace WindowsFormsControlLibrary1
                 textBoxStart.Text = m_StartDALI.m_Expression;
                 // In expression mode the text box and button move to the top of the group and the
                 // group shrinks to one row.
-                textBoxStart.Top = 20;
-                buttonStartExpressionEditor.Top = 18;
-                groupBoxStart.Height = 50;
+                textBoxStart.Top = (int)(m_Host.m_DpiRatio * 20);
+                buttonStartExpressionEditor.Top = (int)(m_Host.m_DpiRatio * 18);
+                groupBoxStart.Height = (int)(m_Host.m_DpiRatio * 50);
 
 
             }
