@@ -174,10 +174,9 @@ namespace WindowsFormsControlLibrary1
             }
             topp = m_ControlCapacityDisplay.Bottom + (int)(10 * m_Host.m_DpiRatio);
 
-            // Both extents are multiplied by m_DpiRatio twice: with topp 200 and a ratio of 1.25,
-            // the height is (int)312.5 = 312.
-            this.Height = (int)((topp) * m_Host.m_DpiRatio * m_Host.m_DpiRatio);
-            this.Width = (int)((maxWidth) * m_Host.m_DpiRatio * m_Host.m_DpiRatio);
+            // The extents are already in pixels: with topp 200 the height is 200.
+            this.Height = topp;
+            this.Width = maxWidth;
 
         }
 

@@ -255,15 +255,15 @@ namespace WindowsFormsControlLibrary1
 				// The height follows whichever is taller, the display stack or the group box.
 				if (bottom > groupBoxMatrix.Height)
 				{
-					Height = (int)((float)bottom * m_Host.m_DpiRatio * m_Host.m_DpiRatio) + gap;
+					Height = bottom + gap;
 				}
 				else
 				{
-					Height = (int)((float)groupBoxMatrix.Height * m_Host.m_DpiRatio * m_Host.m_DpiRatio) + gap;
+					Height = groupBoxMatrix.Height + gap;
 				}
-				// Scaled by the DPI ratio squared plus the gap; for right 500 and ratio 1.25, the
-				// gap is 12 and the width is 781 + 12 = 793.
-				Width = (int)((float)right * m_Host.m_DpiRatio * m_Host.m_DpiRatio) + gap;
+				// The extents are already in pixels, plus the gap; for right 500 and ratio 1.25, the
+				// gap is 12 and the width is 500 + 12 = 512.
+				Width = right + gap;
 			}
 		}
 

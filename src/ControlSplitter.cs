@@ -98,10 +98,9 @@ namespace WindowsFormsControlLibrary1
                 max_height = m_QuantDisplay.Bottom;
             max_width = m_QuantDisplay.Right;
 
-            // Example: with max_height 100, a ratio of 1.5 and increment 15, Height is (int)(100 ×
-            // 2.25) + 15 = 240.
-            Height = (int)(max_height * m_Host.m_DpiRatio * m_Host.m_DpiRatio) + increment;
-            Width = (int)(max_width * m_Host.m_DpiRatio * m_Host.m_DpiRatio) + increment;
+            // Example: with max_height 100 and increment 15, Height is 100 + 15 = 115.
+            Height = max_height + increment;
+            Width = max_width + increment;
         }
 
         public void ReDraw()

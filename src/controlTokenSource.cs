@@ -331,10 +331,10 @@ namespace WindowsFormsControlLibrary1
             {
                 m_PowerDisplay.Hide(); panelPool.Hide();
             }
-            // The size is the extents times the DPI ratio squared, with no added margin; at ratio
-            // 1.0 it equals MaxRow by MaxCol.
-            this.Height = (int)(MaxRow * m_Host.m_DpiRatio * m_Host.m_DpiRatio);
-            this.Width = (int)(MaxCol * m_Host.m_DpiRatio * m_Host.m_DpiRatio);
+            // The extents are already in pixels, with no added margin: the size is MaxRow by
+            // MaxCol.
+            this.Height = MaxRow;
+            this.Width = MaxCol;
         }
 
         public void ReDraw()
