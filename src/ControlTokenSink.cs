@@ -125,10 +125,10 @@ namespace WindowsFormsControlLibrary1
             {
                 panelPool.Hide();
             }
-            // The extents are multiplied by the DPI ratio twice and then one margin is added: at
+            // The extents are already in pixels and one margin is added: at
             // ratio 1.0, a Row of 100 gives a Height of 110.
-            this.Height = (int)(Row * m_Host.m_DpiRatio * m_Host.m_DpiRatio) + MaxRow;
-            this.Width = (int)(MaxCol * m_Host.m_DpiRatio * m_Host.m_DpiRatio) + MaxRow;
+            this.Height = Row + MaxRow;
+            this.Width = MaxCol + MaxRow;
 
         }
         public void ReDraw()
