@@ -166,6 +166,7 @@ namespace WindowsFormsControlLibrary1
       string s=ToDraw.Items[e.Index].ToString();
 
       e.Graphics.DrawString(s,e.Font,BrushToUse,e.Bounds);
+      BrushToUse.Dispose();
       e.DrawFocusRectangle();
       if (Partner.TopIndex != ToDraw.TopIndex)
       {
