@@ -42,7 +42,7 @@ namespace WindowsFormsControlLibrary1
 		{
 			if (m_IsReDrawing)
 				return;
-			m_IsReDrawing = false;
+			m_IsReDrawing = true;
 
 			// In mode 5 the list is pushed below the OK button, which is why the height below is
 			// taken from the list's Bottom.
@@ -68,9 +68,9 @@ namespace WindowsFormsControlLibrary1
 
 			m_IsReDrawing = true;
 			System.Drawing.Rectangle targetScreen = Screen.FromControl(this).Bounds;
-			// Here the offset is added to the anchor point.
-			Left = m_TargetPos.X + m_TargetPointOnThis.X;
-			Top = m_TargetPos.Y + m_TargetPointOnThis.Y;
+			// Here the offset is subtracted from the anchor point.
+			Left = m_TargetPos.X - m_TargetPointOnThis.X;
+			Top = m_TargetPos.Y - m_TargetPointOnThis.Y;
 			if (Left < targetScreen.Left)
 				Left = targetScreen.Left;
 			if (Top < targetScreen.Top)
@@ -83,6 +83,7 @@ namespace WindowsFormsControlLibrary1
 			// raised by the overflow plus 40 scaled pixels.
 			if (Bottom > targetScreen.Bottom - (int)(m_Host.m_DpiRatio * 30.0f))
 				Top = Top - (Bottom - targetScreen.Bottom + (int)(m_Host.m_DpiRatio * 40.0f));
+			m_IsReDrawing = false;
 		}
 
 		private void CloseThis(string str)
