@@ -43,7 +43,7 @@ namespace WindowsFormsControlLibrary1
 		{
 			if (m_IsReDrawing)
 				return;
-			m_IsReDrawing = false;
+			m_IsReDrawing = true;
 
 			m_CtrlAttrNames.ReDraw();
 
@@ -65,6 +65,7 @@ namespace WindowsFormsControlLibrary1
 				Left = Left - (Right - targetScreen.Right);
 			if (Bottom > targetScreen.Bottom - (int)(m_Host.m_DpiRatio * 30.0f))
 				Top = Top - (Bottom - targetScreen.Bottom + (int)(m_Host.m_DpiRatio * 40.0f));
+			m_IsReDrawing = false;
 		}
 
 		private void CloseThis(string str)
