@@ -75,8 +75,8 @@ namespace WindowsFormsControlLibrary1
 
         /// <summary>
         /// Appends one text column per m_ColCount, using m_ColNames for the headers, then adds all
-        /// m_RowCount rows in one call and fills them column by column; existing grid columns are
-        /// not removed first.
+        /// m_RowCount rows in one call and fills them column by column; existing grid rows and
+        /// columns are removed first.
         /// </summary>
         public void ReDraw()
         {
@@ -91,6 +91,9 @@ namespace WindowsFormsControlLibrary1
                 return;
             }
 
+
+            dataGridView1.Rows.Clear();
+            dataGridView1.Columns.Clear();
 
             // m_ColNames and the saver's m_Selected flags need at least m_ColCount entries, or
             // indexing throws.
