@@ -677,7 +677,7 @@ namespace WindowsFormsControlLibrary1
 
         private void OnEBStdDevHover(System.Object sender, System.EventArgs e)
         {
-            m_HelpTag = "end_biased_running_standard_deviation";
+            m_HelpTag = "end_biased_standard_deviation";
             webBrowserMiniDoc.Navigate(m_HelpPath + "#" + m_HelpTag + "_mh");
         }
 
