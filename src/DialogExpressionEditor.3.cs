@@ -593,7 +593,7 @@ namespace WindowsFormsControlLibrary1
         {
             this.InsertExpressionText("matrix_eigenvectors(#)");
             this.PositionFirstEditPoint();
-            m_HelpTag = "matrix_eigenvalues";
+            m_HelpTag = "matrix_eigenvectors";
             webBrowserMiniDoc.Navigate(m_HelpPath + "#" + m_HelpTag + "_mh");
         }
 
@@ -621,7 +621,7 @@ namespace WindowsFormsControlLibrary1
         {
             this.InsertExpressionText("matrix_delete_col_at(#,#)");
             this.PositionFirstEditPoint();
-            m_HelpTag = "matrix_delete_row_at";
+            m_HelpTag = "matrix_delete_col_at";
             webBrowserMiniDoc.Navigate(m_HelpPath + "#" + m_HelpTag + "_mh");
         }
 
