@@ -65,6 +65,7 @@ namespace WindowsFormsControlLibrary1
             this.ClientSize = new System.Drawing.Size(1021, 457);
             this.Controls.Add(this.ButtonOK);
             this.Controls.Add(this.panelSolveParams);
+            this.KeyPreview = true;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "DialogSolveParams";
             this.Text = "DialogSolveParams";
