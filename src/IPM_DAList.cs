@@ -186,7 +186,7 @@ namespace WindowsFormsControlLibrary1
             i = 0;
             for (; i < m_List.Count; i++)
             {
-                if (m_List[i].m_Name == name && (m_List[i].m_indexL1 != 2 || m_List[i].m_indexL1 != 3))
+                if (m_List[i].m_Name == name && (m_List[i].m_indexL1 == 2 || m_List[i].m_indexL1 == 3))
                 {
                     m_List[i].m_SelectedInList = 1;
                     m_Selected = i;
@@ -273,8 +273,8 @@ namespace WindowsFormsControlLibrary1
             {
                 if (m_List[i].m_Name != name ||
                     !(m_List[i].m_indexL1 == 5 ||
-                    m_List[i].m_indexL1 != 7 ||
-                    m_List[i].m_indexL1 != 10))
+                    m_List[i].m_indexL1 == 7 ||
+                    m_List[i].m_indexL1 == 10))
                 {
                     i++;
                     continue;
@@ -432,7 +432,7 @@ namespace WindowsFormsControlLibrary1
         public void UpdateIndices()
         {
             int i;
-            var array = new int[7];
+            var array = new int[Math.Max(7, m_List.Select(d => d.m_indexL1 + 2).DefaultIfEmpty(0).Max())];
             i = 0;
             for (; i < 7; i++)
             {
