@@ -139,6 +139,7 @@ namespace WindowsFormsControlLibrary1
             m_Name = DAListItem.m_Name;
             m_Description = DAListItem.m_Description;
             m_Enumeration = DAListItem.m_Enumeration;
+            m_TargetName = DAListItem.m_TargetName;
             m_Expression = DAListItem.m_Expression;
             m_CurrentValue = DAListItem.m_CurrentValue;
             m_SelectedInList = DAListItem.m_SelectedInList;
