@@ -47,6 +47,10 @@ namespace WindowsFormsControlLibrary1
             m_Message = Message.m_Message;
             m_Name = Message.m_Name;
             m_IsSelected = Message.m_IsSelected;
+            m_SetAtStart = Message.m_SetAtStart;
+            m_SetAtFinish = Message.m_SetAtFinish;
+            m_SetOnTokInput = Message.m_SetOnTokInput;
+            m_SetOnTokOutput = Message.m_SetOnTokOutput;
             m_Attributes.Clear();
             for (int i = 0; i < Message.m_Attributes.Count; i++)
             {
