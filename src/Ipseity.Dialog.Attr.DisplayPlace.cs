@@ -116,7 +116,7 @@ namespace WindowsFormsControlLibrary1
             Width = maxWidth + 6 * m;
             Height = maxHeight + 6 * m;
             // Keeps the form on the screen that holds it. An overflow on the right moves the form
-            // to x 0 and narrows it to the screen's right edge. An overflow on the bottom moves it
+            // to the screen's left edge and narrows it to the screen's width. An overflow on the bottom moves it
             // to y 0 and leaves 30 pixels free at the bottom.
             Rectangle r1 = Screen.FromControl(this).Bounds;
             if (Left < r1.Left)
@@ -129,8 +129,8 @@ namespace WindowsFormsControlLibrary1
             }
             if (Right > r1.Right)
             {
-                Left = 0;
-                Width = r1.Right;
+                Left = r1.Left;
+                Width = r1.Width;
             }
             if (Bottom > r1.Bottom - 30)
             {
@@ -214,12 +214,13 @@ namespace WindowsFormsControlLibrary1
                                 el.m_SelectedInList = 1;
                                 m_Host.m_DAList.m_Selected = cnt;
                                 ReDraw();
-                                break;
+                                Close();
+                                return true;
                             }
 
                             xind = xind + 1;
                             newName = "X" + xind.ToString();
-                            cnt = 0;
+                            cnt = -1;
                         }
                     }
                 }
@@ -260,6 +261,7 @@ namespace WindowsFormsControlLibrary1
                 {
                     ret = true;
                 }
+                ds.Dispose();
             }
 
             // A plain number expression gets display code 3; anything else gets display code 7.
@@ -337,6 +339,7 @@ namespace WindowsFormsControlLibrary1
                 ds.ReDraw();
                 ds.m_ControlExpressionDisplay.MakeActive();
                 DialogResult DR = ds.ShowDialog();
+                ds.Dispose();
                 if (DR == DialogResult.Cancel)
                 {
                     m_Host.m_DAList.m_List.Remove(itn);
@@ -358,6 +361,7 @@ namespace WindowsFormsControlLibrary1
                 new DialogMessageTiming(m_Host);
             dcmt.m_ParentDlg = this;
             dcmt.ShowDialog();
+            dcmt.Dispose();
             m_Host.WriteBlockData();
             m_Host.RunNativeCmd(18);
             ReDraw();

@@ -232,6 +232,16 @@ namespace WindowsFormsControlLibrary1.Tests
             Assert.Single(kept.m_PostTokenMessageList.m_List);
             Assert.Equal(new[] { 0, 0, 0, 1, 0 }, Timing(kept.m_PreTokenMessageList.GetMessage("GateOpen")));
             Assert.Equal(new[] { 0, 0, 1, 0, 1 }, Timing(kept.m_PostTokenMessageList.GetMessage("GateClose")));
+
+            // A new attribute brings back a deleted X and hands it over, with no editor for a second X.
+            display = m_Native.Open("attributedisplay", "delay");
+            HostForDialog host = m_Native.m_Host;
+            host.m_DAList.m_List.Add(new IPM_DAListItem(host.NewUid()) { m_Type = 24, m_indexL1 = 1, m_Name = "X", m_Description = "", m_Expression = "1", m_IsDeleted = 1 });
+            display.Show();
+            WhenShown<DialogDAEditor>(editor => editor.Close(), editor => editor.m_Host == host);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Label>(display, l => l.Name == "labelThisBox"), new object[] { EventArgs.Empty });
+            Assert.Contains("native routine 0\n", Printed);
+            Assert.Single(host.m_DAList.m_List, d => d.m_Name == "X" && d.m_IsDeleted == 0);
         }
 
         [Fact]
