@@ -319,6 +319,7 @@ namespace WindowsFormsControlLibrary1
                     // Only for creation type "3" does the power editor follow, to the right of the
                     // pool panel.
                     m_PowerDisplay.Left = panelPool.Right + iSpace5; m_PowerDisplay.Top = m_CreateTypeDisplay.Top;
+                    if (m_PowerDisplay.Right > MaxCol) MaxCol = m_PowerDisplay.Right;
                     Row = m_PowerDisplay.Bottom + iSpace5;
                     if (Row > MaxRow) MaxRow = Row;
                 }
@@ -441,7 +442,7 @@ namespace WindowsFormsControlLibrary1
             }
             m_CreateTypeDisplay.SaveWhatYouSee();
             m_QuantityDisplay.SaveWhatYouSee();
-            if (m_DTDisplay != null) m_DTDisplay.SaveWhatYouSee();
+            if (m_DTDisplay != null && m_TimingDALI.m_Expression == "1") m_DTDisplay.SaveWhatYouSee();
             // For timing type "6" the schedule name is taken from the combo box text.
             if (m_TimingDALI.m_Expression == "6") m_ScheduleNameDALI.m_Expression = comboBoxSchedules.Text;
             // Power and pool are saved only for creation type "3"; with "5" the pool panel is
