@@ -212,7 +212,7 @@ namespace WindowsFormsControlLibrary1
                 // The name is stored before CalcExpression runs, so the resourcer sees the new
                 // choice.
                 if(comboBoxPools.SelectedItem != null)
-                    m_SelectedPoolName = (string)comboBoxPools.SelectedItem.ToString();
+                    m_SelectedPoolName = comboBoxPools.SelectedItem.ToString();
 
                if (m_ControlResourcer != null)
             {

@@ -596,24 +596,24 @@ namespace WindowsFormsControlLibrary1
             this.Left = m_TargetPos.X - m_TargetPointOnThis.X;
             this.Top = m_TargetPos.Y - m_TargetPointOnThis.Y;
 
-            if (this.Left < (int)rect.Left)
+            if (this.Left < rect.Left)
             {
-                this.Left = (int)rect.Left;
+                this.Left = rect.Left;
             }
 
-            if (this.Top < (int)rect.Top)
+            if (this.Top < rect.Top)
             {
-                this.Top = (int)rect.Top;
+                this.Top = rect.Top;
             }
 
             int Right = this.Right;
-            int ScreenRight = (int)rect.Right;
+            int ScreenRight = rect.Right;
             if (Right > ScreenRight)
             {
                 this.Left -= (Right - ScreenRight);
             }
             int Bottom = this.Bottom;
-            int ScreenBottom = (int)rect.Bottom;
+            int ScreenBottom = rect.Bottom;
             // Keeps a margin at the bottom. With ratio 1 and a 1080-pixel screen, a window bottom
             // of 1060 is within 30 pixels, so Top moves up by 1060 - 1080 + 40 = 20.
             if (Bottom > ScreenBottom - (int)(m_Host.m_DpiRatio * 30.0))
@@ -2332,7 +2332,7 @@ namespace WindowsFormsControlLibrary1
         {
             if (!m_IsReDrawing)
             {
-                m_AxisIntervals = (double)(double)numericUpDownXAxisIntervals.Value;
+                m_AxisIntervals = (double)numericUpDownXAxisIntervals.Value;
                 chart1.ChartAreas[0].AxisX.IntervalAutoMode = IntervalAutoMode.FixedCount; // Just to be sure auto update the interval
                 switch (m_XDataType)
                 {
