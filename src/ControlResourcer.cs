@@ -107,12 +107,12 @@ namespace WindowsFormsControlLibrary1
 			m_Host = Host;
 			// Each holder is fetched once by its fixed number and shared with the matching
 			// display, so edits in a display land in the same object this control reads.
-			m_PowerDALI = m_Host.FindSystemDALI(107);
+			m_PowerDALI = m_Host.FindSystemDALI((int)IPM_List.eSnIndex.ResourcePower);
 			m_ReturnMethodDALI = m_Host.FindSystemDALI(111);
-			m_Action1DALI = m_Host.FindSystemDALI(108);
-			m_Action2DALI = m_Host.FindSystemDALI(109);
-			m_NameMatrixDALI = m_Host.FindSystemDALI(105);
-			m_QuantMatrixDALI = m_Host.FindSystemDALI(106);
+			m_Action1DALI = m_Host.FindSystemDALI((int)IPM_List.eSnIndex.ResourceWhat);
+			m_Action2DALI = m_Host.FindSystemDALI((int)IPM_List.eSnIndex.ResourceWhat2);
+			m_NameMatrixDALI = m_Host.FindSystemDALI((int)IPM_List.eSnIndex.ResPoolName);
+			m_QuantMatrixDALI = m_Host.FindSystemDALI((int)IPM_List.eSnIndex.PoolQuant);
 			m_PreferAnd = m_Host.FindSystemDALI(110);
 			BoxList = new List<ControlPool>();
 			// The four displays are set up the same way; the maximum size is scaled by the DPI

@@ -203,7 +203,7 @@ namespace WindowsFormsControlLibrary1
                     switch (m_ObjType)
                     {
                         case 1:
-                            if (m_DAList.FindSystemDALI(51).m_Expression == "2")
+                            if (m_DAList.FindSystemDALI((int)DALI_TYPE.ST_SOLVETIME_TREATMENT).m_Expression == "2")
                             {
                                 if (this.m_POList.CheckForMessageOutput())
                                 {

@@ -395,7 +395,7 @@ namespace WindowsFormsControlLibrary1
             i = 0;
             for (; i < m_List.Count; i++)
             {
-                if (m_List[i].m_Name == name && m_List[i].m_Type == 24)
+                if (m_List[i].m_Name == name && m_List[i].m_Type == IPSUtilities.eDAClassType.USER_ASG)
                 {
                     m_List[i].m_SelectedInList = 1;
                     m_Selected = i;
@@ -544,7 +544,7 @@ namespace WindowsFormsControlLibrary1
             {
                 if ((m_List[i].m_Name.Length == 0 && Name.Length == 0) || m_List[i].m_Name.CompareTo(Name) == 0)
                 {
-                    if (m_List[i].m_Type == 24 || m_List[i].m_Type == 39)
+                    if (m_List[i].m_Type == IPSUtilities.eDAClassType.USER_ASG || m_List[i].m_Type == IPSUtilities.eDAClassType.SPECIAL_NUM)
                     {
                         return m_List[i];
                     }

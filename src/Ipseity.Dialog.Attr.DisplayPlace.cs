@@ -229,7 +229,7 @@ namespace WindowsFormsControlLibrary1
             IPM_DAListItem itemD;
             itemD = new IPM_DAListItem(m_Host.NewUid());
             itemD.m_indexL1 = 1;
-            itemD.m_Type = 24;
+            itemD.m_Type = IPSUtilities.eDAClassType.USER_ASG;
             itemD.m_indexL1 = 1;
             itemD.m_indexL2 = 255;
             itemD.m_IsDeleted = 0;
@@ -320,7 +320,7 @@ namespace WindowsFormsControlLibrary1
                     {
                         m_Host.UserMessageInfo(
                             "Error. You cant add an assignment to this type of item",
-                            2);
+                            (int)enumMessageType.Error);
                         return;
                     }
             }

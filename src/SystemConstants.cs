@@ -3,7 +3,7 @@
  * element's system items (m_indexL1 0, m_ParentLevel 0) that FindSystemDALI looks up; numbers
  * up to 16 are common to every element (IPM_DAList.ClearBlockSpecificItems keeps them), higher
  * ones belong to one kind of block. The numbers used as literals elsewhere (33/34 gate,
- * 41/42 calendar selector, 70-72 delay, 100/101 debug stop, 105-111 resourcer, 115/116
+ * 41/42 calendar selector, 70-72 delay, 100/101 debug stop, 110/111 resourcer, 115/116
  * splitter, 120-122 solve parameters) share the same space.
  */
 namespace WindowsFormsControlLibrary1
