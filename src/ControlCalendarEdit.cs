@@ -210,19 +210,19 @@ namespace WindowsFormsControlLibrary1
             // host and nothing is added.
             if (Activity.GetSpan() <= 0)
             {
-                m_Host.UserMessageInfo("Activity start is after or at activity finish!", 2);
+                m_Host.UserMessageInfo("Activity start is after or at activity finish!", (int)enumMessageType.Error);
                 return;
             }
             // Only the activity start is checked against the calendar bounds, from start to finish
             // inclusive, so the activity's finish may run past the calendar finish.
             if (Activity.m_OnTime < m_Calendar.m_StartDate)
             {
-                m_Host.UserMessageInfo("Activity start is before Calendar Start!", 2);
+                m_Host.UserMessageInfo("Activity start is before Calendar Start!", (int)enumMessageType.Error);
                 return;
             }
             if (Activity.m_OnTime > m_Calendar.m_FinishDate)
             {
-                m_Host.UserMessageInfo("Activity start is after Calendar finish!", 2);
+                m_Host.UserMessageInfo("Activity start is after Calendar finish!", (int)enumMessageType.Error);
                 return;
             }
             // The first occurrence is always applied before any repeats.
@@ -334,7 +334,7 @@ namespace WindowsFormsControlLibrary1
             // finish the repeat loops below never run.
             if (Activity.GetSpan() <= 0)
             {
-                m_Host.UserMessageInfo("Activity start is after or at its own finish!", 2);
+                m_Host.UserMessageInfo("Activity start is after or at its own finish!", (int)enumMessageType.Error);
                 return;
             }
             // Removal goes through the calendar's - operator rather than through list indices, and

@@ -703,7 +703,7 @@ namespace WindowsFormsControlLibrary1
                     // refused with a message and nothing is written.
                     if (textBoxExpression.Text.IndexOf("\"", StringComparison.CurrentCultureIgnoreCase) > -1)
                     {
-                        m_Host.UserMessageInfo("You cant put \" in the middle of a text variable", 2);
+                        m_Host.UserMessageInfo("You cant put \" in the middle of a text variable", (int)enumMessageType.Error);
                         return 1;
                     }
                     // For example, typing Hello stores "Hello", quotes included, as the expression
@@ -1587,7 +1587,7 @@ namespace WindowsFormsControlLibrary1
                             {
                                 // same Level. disallow
                                 textBoxName.Text = m_DALI.m_Name;
-                                m_Host.UserMessageInfo("Error- this name already exists in the system :" + s, 2);
+                                m_Host.UserMessageInfo("Error- this name already exists in the system :" + s, (int)enumMessageType.Error);
                                 return 1;
                             }
 

@@ -283,7 +283,7 @@ namespace WindowsFormsControlLibrary1
             // while nothing is selected.
             if (m_Host.m_DAList.FindSelectedDALI() == null)
             {
-                m_Host.UserMessageInfo("Select an attribute to edit first", 2);
+                m_Host.UserMessageInfo("Select an attribute to edit first", (int)enumMessageType.Error);
                 return;
             }
 
@@ -306,7 +306,7 @@ namespace WindowsFormsControlLibrary1
         {
             if (m_Host.m_DAList.FindSelectedDALI() == null)
             {
-                m_Host.UserMessageInfo("Double click the item, not the text box ", 2);
+                m_Host.UserMessageInfo("Double click the item, not the text box ", (int)enumMessageType.Error);
                 return;
             }
             System.Drawing.Point Where = Cursor.Position;
@@ -338,7 +338,7 @@ namespace WindowsFormsControlLibrary1
         {
             if (m_Host.m_DAList.FindSelectedDALI() == null)
             {
-                m_Host.UserMessageInfo("Double click the item, not the text box ", 2);
+                m_Host.UserMessageInfo("Double click the item, not the text box ", (int)enumMessageType.Error);
                 return;
             }
             System.Drawing.Point Where = Cursor.Position;

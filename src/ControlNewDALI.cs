@@ -52,7 +52,7 @@ namespace WindowsFormsControlLibrary1
             if (m_Host.CheckAttrNameSyntax(name) == 1) return;
             if (m_Host.m_DAList.m_List.Exists(d => d.m_Name == name && d.m_ParentLevel == 0 && d.m_IsDeleted == 0 && d.m_indexL1 <= 1))
             {
-                m_Host.UserMessageInfo("Error- this name already exists in the system :" + name, 2);
+                m_Host.UserMessageInfo("Error- this name already exists in the system :" + name, (int)enumMessageType.Error);
                 return;
             }
             var dali = new IPM_DAListItem(m_Host.NewUid());

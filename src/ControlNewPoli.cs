@@ -58,7 +58,7 @@ namespace WindowsFormsControlLibrary1
             if (m_Host.CheckAttrNameSyntax(name) == 1) return;
             if (list.HasName(name))
             {
-                m_Host.UserMessageInfo("Error- this name already exists in the system :" + name, 2);
+                m_Host.UserMessageInfo("Error- this name already exists in the system :" + name, (int)enumMessageType.Error);
                 return;
             }
             list.AddPort(m_InputOutput, m_ObjType, name);

@@ -56,7 +56,7 @@ namespace WindowsFormsControlLibrary1
             if (m_Item == null || m_Host.CheckAttrNameSyntax(name) == 1) return;
             if (m_Host.m_POList.HasName(name, m_Item))
             {
-                m_Host.UserMessageInfo("Error- this name already exists in the system :" + name, 2);
+                m_Host.UserMessageInfo("Error- this name already exists in the system :" + name, (int)enumMessageType.Error);
                 return;
             }
             m_Item.m_Name = name;

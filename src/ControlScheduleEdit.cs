@@ -219,7 +219,7 @@ namespace WindowsFormsControlLibrary1
             {
                 m_Host.UserMessageInfo(
                     "Scheduled date is before Schedule Start!",
-                    2
+                    (int)enumMessageType.Error
                     );
                 return;
             }
@@ -239,7 +239,7 @@ namespace WindowsFormsControlLibrary1
                 {
                     m_Host.UserMessageInfo(
                         "Schedule start is after Schedule finish. ",
-                        2
+                        (int)enumMessageType.Error
                         );
                     return;
                 }
@@ -503,7 +503,7 @@ namespace WindowsFormsControlLibrary1
                 catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentOutOfRangeException)
                 {
                     // A line that is no number or no date stops the import and keeps the schedule.
-                    m_Host.UserMessageInfo("Cannot import: each line must be year,month,day,hour,minute,second,quantity of a real date!", 2);
+                    m_Host.UserMessageInfo("Cannot import: each line must be year,month,day,hour,minute,second,quantity of a real date!", (int)enumMessageType.Error);
                     ScheduleList.Clear();
                 }
                 sr.Close();

@@ -268,7 +268,7 @@ namespace WindowsFormsControlLibrary1
       IPM_DAListItem DALI = m_Host.m_DAList.FindSelectedDALI();
       if (DALI == null)
       {
-        m_Host.UserMessageInfo("Select an attribute to edit first",2);
+        m_Host.UserMessageInfo("Select an attribute to edit first",(int)enumMessageType.Error);
         return;
       }
       System.Drawing.Point tmpPoint = Cursor.Position;

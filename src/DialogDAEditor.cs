@@ -1029,7 +1029,7 @@ namespace WindowsFormsControlLibrary1
                 byte displayType = (byte) this.comboBoxPresentationTypes.SelectedIndex;
                 if (this.m_Host.CheckDisplayType(this.m_SelectedDALI, displayType))
                 {
-                    this.m_Host.UserMessageInfo("This function cannot be shown with the selected display type", 2);
+                    this.m_Host.UserMessageInfo("This function cannot be shown with the selected display type", (int)enumMessageType.Error);
                 }
                 else
                 {

@@ -219,7 +219,7 @@ namespace WindowsFormsControlLibrary1
             // At least two rows in m_pRows are needed; a count of 0 or 1 only shows a message.
             if (m_Host.m_DataSaver.m_pRows.Count <= 1)
             {
-                this.m_Host.UserMessageInfo("There is not enough data to produce chart", 2);
+                this.m_Host.UserMessageInfo("There is not enough data to produce chart", (int)enumMessageType.Error);
                 return;
             }
 
@@ -248,7 +248,7 @@ namespace WindowsFormsControlLibrary1
             }
             else 
             {
-                this.m_Host.UserMessageInfo(" You cannot produce a CDF with this data. ",2);
+                this.m_Host.UserMessageInfo(" You cannot produce a CDF with this data. ",(int)enumMessageType.Error);
             }
 
         }
@@ -265,7 +265,7 @@ namespace WindowsFormsControlLibrary1
             // Need at least 2 rows
             if (m_Host.m_DataSaver.m_pRows.Count <= 1)
             {
-                this.m_Host.UserMessageInfo("There is not enough data to produce chart", 2);
+                this.m_Host.UserMessageInfo("There is not enough data to produce chart", (int)enumMessageType.Error);
                 return;
             }
 
@@ -307,7 +307,7 @@ namespace WindowsFormsControlLibrary1
             // Need at least 2 rows
             if (m_Host.m_DataSaver.m_pRows.Count <= 1)
             {
-                this.m_Host.UserMessageInfo("There is not enough data to produce chart", 2);
+                this.m_Host.UserMessageInfo("There is not enough data to produce chart", (int)enumMessageType.Error);
                 return;
             }
 
@@ -335,7 +335,7 @@ namespace WindowsFormsControlLibrary1
             {
 
                 // problem !
-                this.m_Host.UserMessageInfo("You cannot produce a scatter with this data. ", 2);
+                this.m_Host.UserMessageInfo("You cannot produce a scatter with this data. ", (int)enumMessageType.Error);
   
             }
                 Cursor.Current = Cursors.Default;
@@ -352,7 +352,7 @@ namespace WindowsFormsControlLibrary1
             // Need at least 2 rows
             if (m_Host.m_DataSaver.m_pRows.Count <= 1)
             {
-                this.m_Host.UserMessageInfo("There is not enough data to produce chart",2);
+                this.m_Host.UserMessageInfo("There is not enough data to produce chart",(int)enumMessageType.Error);
                 return;
             }
 
@@ -381,7 +381,7 @@ namespace WindowsFormsControlLibrary1
             else
             {
                 // problem !
-                this.m_Host.UserMessageInfo("You cannot produce a trace with this data. ", 2);
+                this.m_Host.UserMessageInfo("You cannot produce a trace with this data. ", (int)enumMessageType.Error);
             }
                 Cursor.Current = Cursors.Default;
             

@@ -117,7 +117,7 @@ namespace WindowsFormsControlLibrary1
             IPM_Message message = MessageAt(listBoxMessages.SelectedIndex);
             if (message == null)
             {
-                m_Host.UserMessageInfo("Error: Select a message from the list first", 2);
+                m_Host.UserMessageInfo("Error: Select a message from the list first", (int)enumMessageType.Error);
                 return;
             }
             message.m_IsDeleted = 1;

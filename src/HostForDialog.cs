@@ -277,7 +277,7 @@ namespace WindowsFormsControlLibrary1
         public int CheckAttrNameSyntax(string Name)
         {
             if (Regex.IsMatch(Name, @"^\.?[A-Za-z_][A-Za-z0-9_]*$")) return 0;
-            UserMessageInfo("Error- this is not a valid name :" + Name, 2);
+            UserMessageInfo("Error- this is not a valid name :" + Name, (int)enumMessageType.Error);
             return 1;
         }
 
@@ -301,7 +301,7 @@ namespace WindowsFormsControlLibrary1
                 }
             }
             if (!inText && open.Count == 0) return false;
-            UserMessageInfo("Error- unmatched brackets or quotes in :" + Expression, 2);
+            UserMessageInfo("Error- unmatched brackets or quotes in :" + Expression, (int)enumMessageType.Error);
             return true;
         }
 

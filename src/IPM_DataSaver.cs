@@ -119,7 +119,7 @@ namespace WindowsFormsControlLibrary1
                             someReals = true;
                             if (someText || someDates || someDurations)
                             {
-                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", 2);
+                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", (int)enumMessageType.Error);
                                 return false;
                             }
                             break;
@@ -129,7 +129,7 @@ namespace WindowsFormsControlLibrary1
                             someDates = true;
                             if (someText || someDurations || someReals)
                             {
-                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", 2);
+                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", (int)enumMessageType.Error);
                                 return false;
                             }
                             break;
@@ -139,14 +139,14 @@ namespace WindowsFormsControlLibrary1
                             someDurations = true;
                             if (someText || someDates || someReals)
                             {
-                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", 2);
+                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", (int)enumMessageType.Error);
                                 return false;
                             }
                             break;
                         }
                     case 4:
                         {
-                            m_Host.UserMessageInfo("Cannot produce graph  - data includes text", 2);
+                            m_Host.UserMessageInfo("Cannot produce graph  - data includes text", (int)enumMessageType.Error);
                             return false;
                         }
                 }
@@ -216,7 +216,7 @@ namespace WindowsFormsControlLibrary1
                             }
                             if (someText || someDates || someDurations)
                             {
-                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", 2);
+                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", (int)enumMessageType.Error);
                                 return false;
                             }
                             break;
@@ -244,7 +244,7 @@ namespace WindowsFormsControlLibrary1
                             }
                             if (someText || someDates || someDurations)
                             {
-                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", 2);
+                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", (int)enumMessageType.Error);
                                 return false;
                             }
                             break;
@@ -272,7 +272,7 @@ namespace WindowsFormsControlLibrary1
                             someDates = true;
                             if (someText || someDurations || someReals)
                             {
-                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", 2);
+                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", (int)enumMessageType.Error);
                                 return false;
                             }
                             break;
@@ -300,21 +300,21 @@ namespace WindowsFormsControlLibrary1
                             }
                             if (someText || someDates || someReals)
                             {
-                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", 2);
+                                m_Host.UserMessageInfo("Cannot produce graph  - mixed data types", (int)enumMessageType.Error);
                                 return false;
                             }
                             break;
                         }
                     case 4:
                         {
-                            m_Host.UserMessageInfo("Cannot produce graph  - data includes text", 2);
+                            m_Host.UserMessageInfo("Cannot produce graph  - data includes text", (int)enumMessageType.Error);
                             return false;
                         }
                 }
             }
             if (minVal == maxVal && someReals || minDate == maxDate && someDates || minDuration == maxDuration && someDurations)
             {
-                m_Host.UserMessageInfo("Cannot produce graph  - no spread of data", 2);
+                m_Host.UserMessageInfo("Cannot produce graph  - no spread of data", (int)enumMessageType.Error);
                 return false;
             }
             return true;
