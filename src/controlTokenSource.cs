@@ -442,7 +442,6 @@ namespace WindowsFormsControlLibrary1
             }
             m_CreateTypeDisplay.SaveWhatYouSee();
             m_QuantityDisplay.SaveWhatYouSee();
-            if (m_DTDisplay != null && m_TimingDALI.m_Expression == "1") m_DTDisplay.SaveWhatYouSee();
             // For timing type "6" the schedule name is taken from the combo box text.
             if (m_TimingDALI.m_Expression == "6") m_ScheduleNameDALI.m_Expression = comboBoxSchedules.Text;
             // Power and pool are saved only for creation type "3"; with "5" the pool panel is
