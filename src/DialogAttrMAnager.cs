@@ -66,7 +66,6 @@ namespace WindowsFormsControlLibrary1
 			Height = h;
 			Width = w;
 
-			m_IsReDrawing = true;
 			System.Drawing.Rectangle targetScreen = Screen.FromControl(this).Bounds;
 			// Here the offset is subtracted from the anchor point.
 			Left = m_TargetPos.X - m_TargetPointOnThis.X;

@@ -53,7 +53,6 @@ namespace WindowsFormsControlLibrary1
 			Height = h;
 			Width = w;
 
-			m_IsReDrawing = true;
 			System.Drawing.Rectangle targetScreen = Screen.FromControl(this).Bounds;
 			Left = m_TargetPos.X - m_TargetPointOnThis.X;
 			Top = m_TargetPos.Y - m_TargetPointOnThis.Y;
