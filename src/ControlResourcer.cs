@@ -404,9 +404,12 @@ namespace WindowsFormsControlLibrary1
 					buttonAddMatrixColumn.Show();
 				}
 				// The last cell created is the bottom-right one, so the panel is sized to reach
-				// its edges.
-				panelMatrix.Width = m_LastUsedPoolCtrl.Right + panelMatrix.Margin.Right;
-				panelMatrix.Height = m_LastUsedPoolCtrl.Bottom + panelMatrix.Margin.Bottom;
+				// its edges; an empty matrix on the first draw leaves the panel as it is.
+				if (m_LastUsedPoolCtrl != null)
+				{
+					panelMatrix.Width = m_LastUsedPoolCtrl.Right + panelMatrix.Margin.Right;
+					panelMatrix.Height = m_LastUsedPoolCtrl.Bottom + panelMatrix.Margin.Bottom;
+				}
 				groupBoxMatrix.Width = panelMatrix.Right + Margin.Right;
 				if (buttonAddMatrixRow.Bottom > panelMatrix.Bottom)
 				{
@@ -511,15 +514,7 @@ namespace WindowsFormsControlLibrary1
 						m_QuantMatrixDALI.m_Expression += ":";
 					}
 				}
-				if (row == MatrixSize.Y - 1)
-				{
-					if (MatrixSize.Y > 1 && MatrixSize.X > 1)
-					{
-						m_NameMatrixDALI.m_Expression += ")";
-						m_QuantMatrixDALI.m_Expression += ")";
-					}
-				}
-				else
+				if (row != MatrixSize.Y - 1)
 				{
 					m_NameMatrixDALI.m_Expression += ":";
 					m_QuantMatrixDALI.m_Expression += ":";

@@ -634,10 +634,10 @@ namespace WindowsFormsControlLibrary1
         /// <summary>
         /// Handles the Description checkbox. Like the other display checkboxes, it first saves the
         /// expression editor's text so the refresh does not lose typing. It then updates one flag,
-        /// stores the combined m_DisplayCode on the graphics editor's selected item and marks the
-        /// code as changed. Finally it writes to the host and reloads the display group from that
-        /// item. With name and expression already on, ticking Description stores 1 + 2 + 0x10 =
-        /// 0x13.
+        /// stores the combined m_DisplayCode on the graphics editor's selected item (see
+        /// GraphicsItem) and marks the code as changed. Finally it writes to the host and reloads
+        /// the display group from that item. With name and expression already on, ticking
+        /// Description stores 1 + 2 + 0x10 = 0x13.
         /// </summary>
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
@@ -653,7 +653,7 @@ namespace WindowsFormsControlLibrary1
                     this.m_DisplayDescription = false;
                 }
                 this.m_Host.m_GrEdit.m_DisplayCodeChanged = 1;
-                this.m_Host.m_GrEdit.m_SelectedDAListItem.m_DisplayCode = this.m_DisplayCode;
+                this.GraphicsItem().m_DisplayCode = this.m_DisplayCode;
                 this.WriteDataToHost();
                 this.m_GraphicsHasChanged = true;
                 this.ReDrawGraphicsArea();
@@ -718,7 +718,7 @@ namespace WindowsFormsControlLibrary1
                     this.m_DisplayExpression = false;
                 }
                 this.m_Host.m_GrEdit.m_DisplayCodeChanged = 1;
-                this.m_Host.m_GrEdit.m_SelectedDAListItem.m_DisplayCode = this.m_DisplayCode;
+                this.GraphicsItem().m_DisplayCode = this.m_DisplayCode;
                 this.WriteDataToHost();
                 this.m_GraphicsHasChanged = true;
                 this.ReDrawGraphicsArea();
@@ -741,7 +741,7 @@ namespace WindowsFormsControlLibrary1
                 {
                     this.m_DisplayName = false;
                 }
-                this.m_Host.m_GrEdit.m_SelectedDAListItem.m_DisplayCode = this.m_DisplayCode;
+                this.GraphicsItem().m_DisplayCode = this.m_DisplayCode;
                 this.m_Host.m_GrEdit.m_DisplayCodeChanged = 1;
                 this.WriteDataToHost();
                 this.m_GraphicsHasChanged = true;
@@ -766,7 +766,7 @@ namespace WindowsFormsControlLibrary1
                     this.m_DisplayTiming = false;
                 }
                 this.m_Host.m_GrEdit.m_DisplayCodeChanged = 1;
-                this.m_Host.m_GrEdit.m_SelectedDAListItem.m_DisplayCode = this.m_DisplayCode;
+                this.GraphicsItem().m_DisplayCode = this.m_DisplayCode;
                 this.WriteDataToHost();
                 this.m_GraphicsHasChanged = true;
                 this.ReDrawGraphicsArea();
@@ -791,7 +791,7 @@ namespace WindowsFormsControlLibrary1
                     this.m_DisplayValue = false;
                 }
                 this.m_Host.m_GrEdit.m_DisplayCodeChanged = 1;
-                this.m_Host.m_GrEdit.m_SelectedDAListItem.m_DisplayCode = this.m_DisplayCode;
+                this.GraphicsItem().m_DisplayCode = this.m_DisplayCode;
                 this.WriteDataToHost();
                 this.m_GraphicsHasChanged = true;
                 this.ReDrawGraphicsArea();
@@ -925,7 +925,7 @@ namespace WindowsFormsControlLibrary1
                     this.m_DisplayEnumeration = false;
                 }
                 this.m_Host.m_GrEdit.m_DisplayCodeChanged = 1;
-                this.m_Host.m_GrEdit.m_SelectedDAListItem.m_DisplayCode = this.m_DisplayCode;
+                this.GraphicsItem().m_DisplayCode = this.m_DisplayCode;
                 this.WriteDataToHost();
                 this.m_GraphicsHasChanged = true;
                 this.ReDrawGraphicsArea();
@@ -2674,6 +2674,19 @@ namespace WindowsFormsControlLibrary1
         {
             this.m_Host.m_GrEdit.m_Suffix = this.textBoxSuffixEdit.Text;
             this.m_Host.WriteGraphicsData();
+        }
+
+        /// <summary>
+        /// The graphics editor's selected item. As in SaveWhatYouSee, when it has none yet it is
+        /// given the item currently selected in the host list.
+        /// </summary>
+        private IPM_DAListItem GraphicsItem()
+        {
+            if (this.m_Host.m_GrEdit.m_SelectedDAListItem == null)
+            {
+                this.m_Host.m_GrEdit.m_SelectedDAListItem = this.m_Host.m_DAList.FindSelectedDALI();
+            }
+            return this.m_Host.m_GrEdit.m_SelectedDAListItem;
         }
 
         /// <summary>

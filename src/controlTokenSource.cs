@@ -444,13 +444,14 @@ namespace WindowsFormsControlLibrary1
             m_QuantityDisplay.SaveWhatYouSee();
             // For timing type "6" the schedule name is taken from the combo box text.
             if (m_TimingDALI.m_Expression == "6") m_ScheduleNameDALI.m_Expression = comboBoxSchedules.Text;
-            // Power and pool are saved only for creation type "3"; with "5" the pool panel is
-            // shown but not saved here.
+            // Power and pool are saved for creation type "3"; with "5" only the pool panel is
+            // shown, and only the pool is saved.
             if (m_CreateDALI.m_Expression == "3") 
             {
                 m_PowerDisplay.SaveWhatYouSee();
                 if(PoolControl != null) PoolControl.SaveWhatYouSee();
             }
+            if (m_CreateDALI.m_Expression == "5" && PoolControl != null) PoolControl.SaveWhatYouSee();
             m_IsReDrawing = false;
       }
 

@@ -99,6 +99,8 @@ namespace WindowsFormsControlLibrary1.Tests
             Start("source");
             Type("TimingType", "6");
             Type("Quantity", "3");
+            // Creation from a pool keeps the pool shown, though the user left it as it was.
+            Type("CreationType", "5");
             Assert.True(CtrlReturn("Quantity"));
 
             string back = TakeBack();
@@ -106,6 +108,7 @@ namespace WindowsFormsControlLibrary1.Tests
             Assert.Contains("attribute TimingType = 6\n", back);
             Assert.Contains("attribute Schedule = Deliveries\n", back);
             Assert.Contains("attribute Quantity = 3\n", back);
+            Assert.Contains("attribute Pool = Pool1\n", back);
         }
 
         [Fact]
@@ -220,6 +223,24 @@ namespace WindowsFormsControlLibrary1.Tests
 
             Assert.Contains("attribute Power = 2\n", back);
             Assert.Contains("attribute ResourceNames = Pool1\n", back);
+
+            // A stored two by two matrix grows by a row as wide, each row in its own brackets.
+            Start("resourcer");
+            resourcer = Find<ControlResourcer>(m_Editor);
+            Host.FindSystemDALI(105).m_Expression = "(Pool1:Pool2):(Pool2:Pool1)";
+            Host.FindSystemDALI(106).m_Expression = "(1:2):(3:4)";
+            resourcer.ReDraw();
+            Click(resourcer.buttonAddMatrixRow);
+            Assert.Equal("(1:2):(3:4):(1:1)", Host.FindSystemDALI(106).m_Expression);
+            m_Editor.Close();
+
+            // With its only row deleted the matrix is empty, and the next run opens on it.
+            Start("resourcer");
+            Click(Find<ControlResourcer>(m_Editor).buttonDeleteMatrixRow);
+            Assert.Contains("attribute ResourceNames = \n", PressOK());
+            Start("resourcer");
+            Assert.True(Find<ControlResourcer>(m_Editor).buttonAddMatrixRow.Visible);
+            m_Editor.Close();
         }
 
         [Fact]
@@ -297,12 +318,15 @@ namespace WindowsFormsControlLibrary1.Tests
             {
                 edited.Add(d.m_Mode + " " + Host.m_DAList.FindSelectedDALI().m_Name);
                 d.m_ControlExpressionDisplay.textBoxExpression.Text = "Length/2";
+                // No canvas item is edited here: the value display is kept on the attribute.
+                d.checkBoxDisplayValueEdit.Checked = true;
                 d.SaveWhatYouSee();
             }))
             {
                 Click(user.buttonEdit);
             }
             Assert.Equal(new[] { "2 Width" }, edited);
+            Assert.Equal(4, Host.m_DAList.m_List.Find(d => d.m_Name == "Width").m_DisplayCode & 4);
             user.listBoxUser.SelectedIndex = user.listBoxUser.FindString("Length");
             Click(user.buttonUserDataDelete);
 
