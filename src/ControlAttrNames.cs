@@ -694,13 +694,24 @@ namespace WindowsFormsControlLibrary1
 		}
 
 		/// <summary>
+		/// The row a click picked. In mode 5 a box holds several selections and SelectedIndex is
+		/// the lowest of them, so the clicked row is taken, and only when the click left it selected.
+		/// </summary>
+		private int ClickedIndex(ListBox box, MouseEventArgs e)
+		{
+			if (m_Mode != 5) return box.SelectedIndex;
+			int index = box.IndexFromPoint(e.Location);
+			return index >= 0 && box.GetSelected(index) ? index : -1;
+		}
+
+		/// <summary>
 		/// Each box and its backing list are filled together in ReDraw, so SelectedIndex doubles as
 		/// the list index. A value of -1 means nothing is selected and sends nothing, and no text
 		/// is sent when no handler is attached.
 		/// </summary>
 		private void listBoxTokenVarNames_MouseUp(object sender, MouseEventArgs e)
 		{
-			int selindex = listBoxTokenVarNames.SelectedIndex;
+			int selindex = ClickedIndex(listBoxTokenVarNames, e);
 			if (selindex >= 0)
 			{
 				IPM_DAListItem dai = TokAttributesList[selindex];
@@ -730,7 +741,7 @@ namespace WindowsFormsControlLibrary1
 		/// </summary>
 		private void listBoxSysVarNames_MouseUp(object sender, MouseEventArgs e)
 		{
-			int selindex = listBoxSysVarNames.SelectedIndex;
+			int selindex = ClickedIndex(listBoxSysVarNames, e);
 			if (selindex >= 0)
 			{
 				IPM_DAListItem dai = SysAttributesList[selindex];
@@ -750,7 +761,7 @@ namespace WindowsFormsControlLibrary1
 
 		private void listBoxUserAttr_MouseUp(object sender, MouseEventArgs e)
 		{
-			int selindex = listBoxUserAttr.SelectedIndex;
+			int selindex = ClickedIndex(listBoxUserAttr, e);
 			if (selindex >= 0)
 			{
 				IPM_DAListItem dai = ThisBlockUserList[selindex];

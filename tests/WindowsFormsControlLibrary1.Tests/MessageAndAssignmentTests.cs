@@ -28,11 +28,14 @@ namespace WindowsFormsControlLibrary1.Tests
             Find<Button>(parent, b => b.Name == name).PerformClick();
         }
 
-        /// <summary>Picks the row of a ControlAttrNames list box as a mouse click would.</summary>
+        /// <summary>Picks the row of a ControlAttrNames list box as a mouse click on it would.</summary>
         private static void Pick(ControlAttrNames names, string listBox, int row)
         {
-            Find<ListBox>(names, l => l.Name == listBox).SelectedIndex = row;
-            typeof(ControlAttrNames).GetMethod(listBox + "_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(names, new object[] { null, null });
+            ListBox box = Find<ListBox>(names, l => l.Name == listBox);
+            box.SetSelected(row, true);
+            System.Drawing.Rectangle clicked = box.GetItemRectangle(row);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, clicked.X + 1, clicked.Y + 1, 0);
+            typeof(ControlAttrNames).GetMethod(listBox + "_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(names, new object[] { box, click });
         }
 
         /// <summary>Chooses a message type in the CtrlMessage, with a condition unless null, and clicks its create/edit button.</summary>
@@ -292,6 +295,8 @@ namespace WindowsFormsControlLibrary1.Tests
                 WhenShown<DialogAttrMAnager>(manager =>
                 {
                     Pick(manager.m_CtrlAttrNames, "listBoxSysVarNames", 0);
+                    // A second name in the same box, the first still selected.
+                    Pick(manager.m_CtrlAttrNames, "listBoxSysVarNames", 2);
                     Pick(manager.m_CtrlAttrNames, "listBoxUserAttr", 0);
                     Assert.True(manager.Visible);
                     Click(manager, "buttonOK");
@@ -302,7 +307,7 @@ namespace WindowsFormsControlLibrary1.Tests
             m_Native.Run("attributeeditor", "delay");
 
             IPM_DAListItem length = NextRun("delay").m_DAList.m_List.Single(d => d.m_Name == "Length");
-            Assert.Equal(new[] { "Name", "Length" }, length.m_StampName);
+            Assert.Equal(new[] { "Name", "State", "Length" }, length.m_StampName);
         }
 
         [Fact]
