@@ -119,11 +119,13 @@ namespace WindowsFormsControlLibrary1
 			if(this.Width > MonitorDimensions.Width - (int)(m_Host.m_DpiRatio * 80F))
 			{
 				// The form is narrowed to the monitor width less 80 scaled pixels and the box to
-				// 30 less than that, and OK is realigned to the box's new right edge.
+				// 30 less than that, and the buttons are realigned to the box's new right edge.
 				this.Left = (int)(m_Host.m_DpiRatio * 20F);
 				this.Width = MonitorDimensions.Width - (int)(m_Host.m_DpiRatio * 80F);
 				textBoxExpression.Width = this.Width - (int)(m_Host.m_DpiRatio * 30F);
 				ButtonOK.Left = textBoxExpression.Right - ButtonOK.Width;
+				ButtonSelectPenEdit.Left = ButtonOK.Left - (int)(3 * ratio) - ButtonSelectPenEdit.Width;
+				ButtonFontEdit.Left = ButtonSelectPenEdit.Left - (int)(3 * ratio) - ButtonFontEdit.Width;
 			}
 			if (this.Height > MonitorDimensions.Height - (int)(m_Host.m_DpiRatio * 80F))
 			{

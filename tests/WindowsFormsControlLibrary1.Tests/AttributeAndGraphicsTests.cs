@@ -213,11 +213,15 @@ namespace WindowsFormsControlLibrary1.Tests
         {
             Form dialog = m_Native.Open("text", "");
             dialog.Show();
+            // A text wider than the screen: the form is narrowed to fit.
+            ((DialogText)dialog).textBoxExpression.Text = new string('W', 200);
             // The font dialog is modal: its OK is pressed as soon as it shows.
             WhenShown<Form>(f => Find<Button>(f, b => b.Text == "OK").PerformClick(), f => f != dialog && Find<Button>(f, b => b.Text == "OK") != null);
             Find<Button>(dialog, b => b.Name == "ButtonFontEdit").PerformClick();
 
             Assert.Equal(1, m_Host.m_GrEdit.m_DefaultTextFontChanged);
+            Control ok = Find<Button>(dialog, b => b.Name == "ButtonOK"), colour = Find<Button>(dialog, b => b.Name == "ButtonSelectPenEdit");
+            Assert.True(Find<Button>(dialog, b => b.Name == "ButtonFontEdit").Right <= colour.Left && colour.Right <= ok.Left && ok.Right <= dialog.ClientSize.Width);
             dialog.Close();
         }
 
