@@ -614,8 +614,8 @@ namespace WindowsFormsControlLibrary1
                 m_ActivityStartTimeDisplay.m_Time.m_DT = itemTimeSelected;
                 m_ActivityStartTimeDisplay.ReDraw();
                 // NumericUpDown accepts only values from 1 to 100000, the range set on this
-                // control.
-                numericUpDownQuant.Value = thisSchedItem.m_Quant;
+                // control, so an imported quantity outside it is shown as the nearest end.
+                numericUpDownQuant.Value = Math.Min(Math.Max(thisSchedItem.m_Quant, numericUpDownQuant.Minimum), numericUpDownQuant.Maximum);
             }
         }
 

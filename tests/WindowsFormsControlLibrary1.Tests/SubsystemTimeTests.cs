@@ -195,10 +195,12 @@ namespace WindowsFormsControlLibrary1.Tests
             string folder = NewStore();
             string exported = Path.Combine(folder, "out.csv"), bad = Path.Combine(folder, "bad.csv"), unsorted = Path.Combine(folder, "in.csv");
             File.WriteAllText(bad, "2027,1,9\n2015,2,30\n");
-            File.WriteAllText(unsorted, "2027,2,10,8,30,0,4\n2027,2,3\n");
+            File.WriteAllText(unsorted, "2027,2,10,8,30,0,4\n2027,2,3\n2027,2,5,0,0,0,0\n");
 
             ChooseFile(unsorted);
             Click(ButtonOf(schedule, "Import"));
+            // A row whose quantity the quantity box cannot show is picked all the same.
+            Find<ListBox>(schedule).SelectedIndex = 1;
             ChooseFile(exported);
             Click(ButtonOf(schedule, "Export"));
             Click(ButtonOf(schedule, "Clear All"));
@@ -209,10 +211,11 @@ namespace WindowsFormsControlLibrary1.Tests
             Click(ButtonOf(editor, "ButtonOK"));
             string printed = TakeBack();
 
-            Assert.Equal("2027,2,3,0,0,0,1\n2027,2,10,8,30,0,4\n", File.ReadAllText(exported).Replace("\r", ""));
+            Assert.Equal("2027,2,3,0,0,0,1\n2027,2,5,0,0,0,0\n2027,2,10,8,30,0,4\n", File.ReadAllText(exported).Replace("\r", ""));
             Assert.StartsWith("message [2] Cannot import: each line must be year,month,day,hour,minute,second,quantity of a real date!\n", printed);
             Assert.EndsWith("schedule from 02/03/2027 00:00:00 to 02/10/2027 08:30:00\n"
                 + "item date(2027,2,3) + time_span(0,0,0,0) : 1\n"
+                + "item date(2027,2,5) + time_span(0,0,0,0) : 0\n"
                 + "item date(2027,2,10) + time_span(0,8,30,0) : 4\n", printed);
         }
 
