@@ -107,7 +107,7 @@ namespace WindowsFormsControlLibrary1
         /// <summary>
         /// Current x-axis limits, in the column's type. They start null, so the first DrawGraph
         /// seeds them from the data minimum and maximum; DataToBins and the axis handlers replace
-        /// them afterwards.
+        /// them afterwards, and a column change clears them again.
         /// </summary>
         private object m_XAxisMin;
         private object m_XAxisMax;
@@ -308,8 +308,8 @@ namespace WindowsFormsControlLibrary1
             if (m_XAxisMin == null)
             {
                 // The limits are seeded only while still null. Limits set earlier therefore
-                // survive later DrawGraph calls unless DataToBins or an axis handler overwrites
-                // them.
+                // survive later DrawGraph calls of the same column unless DataToBins or an axis
+                // handler overwrites them.
                 m_XAxisMin = m_DataMin;
             }
             if (m_XAxisMax == null)
@@ -1672,6 +1672,8 @@ namespace WindowsFormsControlLibrary1
                 if (m_Host.m_DataSaver.CheckDataCompatibleForHistogram(m_Index))
                 {
 
+                    m_XAxisMin = null; // the new column's DrawGraph seeds them from its own data
+                    m_XAxisMax = null;
                     GetDataType(m_Index);
                     if (DrawGraph() == (int)enumError.NoError)
                     {
