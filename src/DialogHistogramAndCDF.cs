@@ -1034,9 +1034,10 @@ namespace WindowsFormsControlLibrary1
                         m_XAxisMax = maxxDouble;
                         // Moves the lower limit so that a bar edge falls on zero when a bar would
                         // straddle it. With min -15 and width 10, the bar from -5 to 5 straddles
-                        // zero, so min becomes -15 - 5 = -20, the range grows by one width and one
-                        // bar is added. The loop bound is the previous pass's m_bin, so on the
-                        // first call, with m_bin empty, no shift is made.
+                        // zero, so min becomes -15 - 5 = -20, the range grows by one width, one bar
+                        // is added and the axis limits are stored anew. The loop bound is the
+                        // previous pass's m_bin, so on the first call, with m_bin empty, no shift
+                        // is made.
                         for (int i = 0; i < m_bin.Count; i++)
                         {
                             double testmin = minDouble + ((doublebinsize) * (i));
@@ -1050,6 +1051,8 @@ namespace WindowsFormsControlLibrary1
                                 minDouble = minDouble - (testmax);
                                 rangeDouble = rangeDouble + doublebinsize;
                                 m_Bins++;
+                                m_XAxisMin = minDouble;
+                                m_XAxisMax = minDouble + rangeDouble;
                                 break;
                             }
                         }
