@@ -1095,24 +1095,24 @@ namespace WindowsFormsControlLibrary1
                     }
                     tickbinsize = (maxTick / m_Bins) + 1;
 
-                    // Uses the same zero-straddle test as the numeric branch, but steps by the
-                    // whole span maxTick. On a match, the minimum moves down by testmax, the span
-                    // doubles, one bar is added and the axis limits are rebuilt from the new
-                    // ticks. tickbinsize keeps the value computed above.
+                    // Uses the same zero-straddle test as the numeric branch, stepping by the bar
+                    // width tickbinsize. On a match, the minimum moves down by testmax, the span
+                    // grows by one bar width, one bar is added and the axis limits are rebuilt
+                    // from the new ticks. tickbinsize keeps the value computed above.
                     if (!m_UserSelected)
                     {
                         for (int i = 0; i < m_bin.Count + 1; i++)
                         {
-                            long testmin = minTick + (maxTick * i);
+                            long testmin = minTick + (tickbinsize * i);
                             if (testmin > 0)
                             {
                                 break;
                             }
-                            long testmax = (minTick + (maxTick * (i + 1)));
+                            long testmax = (minTick + (tickbinsize * (i + 1)));
                             if (testmin < 0 && testmax > 0)
                             {
                                 minTick = minTick - (testmax);
-                                maxTick = maxTick + maxTick;
+                                maxTick = maxTick + tickbinsize;
                                 m_Bins++;
                                 m_XAxisMin = new TimeSpan(minTick);
                                 m_XAxisMax = new TimeSpan(minTick + maxTick);
