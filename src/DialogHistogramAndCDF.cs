@@ -1948,28 +1948,27 @@ namespace WindowsFormsControlLibrary1
                         chart1.Show();   // Because coming out on error, when reach here the chart is already hide
                         return;
                     }
-                    // TimeSpan entries are turned into m_XAxisMin in ticks. The (long) cast drops
-                    // the fraction before scaling, so 1.5 in minutes becomes 1 minute, or
-                    // 600,000,000 ticks. The chart axis is not set here, and ByTickUnit changes
-                    // nothing.
+                    // TimeSpan entries are turned into m_XAxisMin in ticks. The (long) cast comes
+                    // after scaling, so 1.5 in minutes becomes 900,000,000 ticks. The chart axis
+                    // is not set here, and ByTickUnit changes nothing.
                     switch (m_DefaultTimeUnit)
                     {
                         case (int)enumTimeUnits.ByTickUnit:
                             break;
                         case (int)enumTimeUnits.ByMilliSecond:
-                            m_XAxisMin = new TimeSpan(((long)limit) * 10000);
+                            m_XAxisMin = new TimeSpan((long)(limit * 10000));
                             break;
                         case (int)enumTimeUnits.BySecond:
-                            m_XAxisMin = new TimeSpan(((long)limit) * 10000000);
+                            m_XAxisMin = new TimeSpan((long)(limit * 10000000));
                             break;
                         case (int)enumTimeUnits.ByMinute:
-                            m_XAxisMin = new TimeSpan(((long)limit) * 60 * 10000000);
+                            m_XAxisMin = new TimeSpan((long)(limit * 60 * 10000000));
                             break;
                         case (int)enumTimeUnits.ByHour:
-                            m_XAxisMin = new TimeSpan(((long)limit) * 60 * 60 * 10000000);
+                            m_XAxisMin = new TimeSpan((long)(limit * 60 * 60 * 10000000));
                             break;
                         case (int)enumTimeUnits.ByDay:
-                            m_XAxisMin = new TimeSpan(((long)limit) * 24 * 60 * 60 * 10000000);
+                            m_XAxisMin = new TimeSpan((long)(limit * 24 * 60 * 60 * 10000000));
                             break;
 
                     }
@@ -2056,19 +2055,19 @@ namespace WindowsFormsControlLibrary1
                         case (int)enumTimeUnits.ByTickUnit:
                             break;
                         case (int)enumTimeUnits.ByMilliSecond:
-                            m_XAxisMax = new TimeSpan(((long)limit) * 10000);
+                            m_XAxisMax = new TimeSpan((long)(limit * 10000));
                             break;
                         case (int)enumTimeUnits.BySecond:
-                            m_XAxisMax = new TimeSpan(((long)limit) * 10000000);
+                            m_XAxisMax = new TimeSpan((long)(limit * 10000000));
                             break;
                         case (int)enumTimeUnits.ByMinute:
-                            m_XAxisMax = new TimeSpan(((long)limit) * 60 * 10000000);
+                            m_XAxisMax = new TimeSpan((long)(limit * 60 * 10000000));
                             break;
                         case (int)enumTimeUnits.ByHour:
-                            m_XAxisMax = new TimeSpan(((long)limit) * 60 * 60 * 10000000);
+                            m_XAxisMax = new TimeSpan((long)(limit * 60 * 60 * 10000000));
                             break;
                         case (int)enumTimeUnits.ByDay:
-                            m_XAxisMax = new TimeSpan(((long)limit) * 24 * 60 * 60 * 10000000);
+                            m_XAxisMax = new TimeSpan((long)(limit * 24 * 60 * 60 * 10000000));
                             break;
 
                     }
