@@ -1846,10 +1846,7 @@ namespace WindowsFormsControlLibrary1
             this.m_Precision = (byte) this.numericUpDownPrecisionEdit.Value;
             // When the graphics editor has no selected item yet, it is given the item currently
             // selected in the host list.
-            if (this.m_Host.m_GrEdit.m_SelectedDAListItem == null)
-            {
-                this.m_Host.m_GrEdit.m_SelectedDAListItem = this.m_Host.m_DAList.FindSelectedDALI();
-            }
+            this.GraphicsItem();
             // The suffix is flagged as changed on every successful save, whether or not its text
             // actually changed.
             this.m_Host.m_GrEdit.m_SuffixChanged = 1;
@@ -2677,8 +2674,8 @@ namespace WindowsFormsControlLibrary1
         }
 
         /// <summary>
-        /// The graphics editor's selected item. As in SaveWhatYouSee, when it has none yet it is
-        /// given the item currently selected in the host list.
+        /// The graphics editor's selected item. When it has none yet it is given the item currently
+        /// selected in the host list.
         /// </summary>
         private IPM_DAListItem GraphicsItem()
         {

@@ -444,14 +444,16 @@ namespace WindowsFormsControlLibrary1
             m_QuantityDisplay.SaveWhatYouSee();
             // For timing type "6" the schedule name is taken from the combo box text.
             if (m_TimingDALI.m_Expression == "6") m_ScheduleNameDALI.m_Expression = comboBoxSchedules.Text;
-            // Power and pool are saved for creation type "3"; with "5" only the pool panel is
-            // shown, and only the pool is saved.
+            // Power is saved for creation type "3", and the pool for "3" and "5", the types that
+            // show the pool panel.
             if (m_CreateDALI.m_Expression == "3") 
             {
                 m_PowerDisplay.SaveWhatYouSee();
+            }
+            if (m_CreateDALI.m_Expression == "3" || m_CreateDALI.m_Expression == "5")
+            {
                 if(PoolControl != null) PoolControl.SaveWhatYouSee();
             }
-            if (m_CreateDALI.m_Expression == "5" && PoolControl != null) PoolControl.SaveWhatYouSee();
             m_IsReDrawing = false;
       }
 
